@@ -1,0 +1,32 @@
+using CYDAVIK;
+using CYDAVIK.NET;
+using System.Windows.Forms;
+using CYDAVIK.Log;
+using CYDAVIK.Convertor;
+using CYDAVIK.WEB.MILETO;
+using BeldeVik.PrestaSHOP.WCT;
+using CYDAVIK.CurTable;
+
+namespace BeldeVik.PrestaSHOP.PHP
+{
+    /// <summary>
+    /// PHP MySQL Function
+    /// </summary>
+    public class PHPMySQLFunctions
+    {
+        
+        
+
+        private PHPMySQL PhpMySQL;
+
+        public PHPMySQLFunctions(PHPMySQL PhpMySQL)
+        {
+            this.PhpMySQL = PhpMySQL;
+        }
+
+
+        
+
+
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+
+namespace BeldeVik.PrestaSHOP.WCT
+{
+	public class  EventArgdProduct
+	{
+
+		public ProductControlFolder ProductControlFolder;
+
+        public EventArgdProduct(ProductControlFolder ProductControlFolder)
+        {
+			this.ProductControlFolder = ProductControlFolder;
+
+        }
+
+
+
+    }
+
+}

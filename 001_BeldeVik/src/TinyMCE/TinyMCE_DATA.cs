@@ -1,0 +1,16 @@
+using System;
+
+namespace BeldeVik.TinyMCE
+{
+    public class TinyMCE_DATA
+    {
+        private DateTime aktualizace;
+
+        public DateTime Aktualizace
+        {
+            get { return aktualizace; }
+            set { aktualizace = value; }
+        }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace BeldeVik.TinyMCE
+{
+    public class TinyMce_WEBData : TinyMCE_DATA
+    {
+
+    }
+}

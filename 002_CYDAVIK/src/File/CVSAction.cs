@@ -1,0 +1,10 @@
+namespace CYDAVIK.File
+{
+    public enum CVSAction
+    {
+        add,
+        update,
+        info,
+        error
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYDAVIK.Log
+{
+    public enum TypeMsgErr
+    {
+        Info,
+        ActionSucces,
+        Error,
+        CriticalError
+    }
+}

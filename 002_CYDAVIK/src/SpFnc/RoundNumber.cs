@@ -1,0 +1,33 @@
+namespace CYDAVIK.SpFnc
+{
+    /// <summary>
+    /// Závovat na 5Kù nebo 1Kè nebo 50hal, 10hal
+    /// </summary>
+    public static class RoundNumber
+    {
+        /// <param name="KoefZaokr">Koeficinet zaokrouhlení</param>
+        public static double UP(double Number, double KoefZaokr)
+        {
+            return Round(Number, KoefZaokr, 5);
+        }
+
+        public static double DOWN(double Number, double KoefZaokr)
+        {
+            return Round(Number, KoefZaokr, 0);
+        }
+
+        public static double Round(double Number, double Koef, int zaokrouhlit_na)
+        {
+            double result;
+
+            if (Number / 5 == (int)(Number / 5))
+            {    // Není třeba zaokrouhlovat
+                return Number;
+            }
+            result = (Number / Koef);
+            result = ((int)(result / zaokrouhlit_na)) * zaokrouhlit_na + zaokrouhlit_na; //Zaokrouhlení
+            return result *= Koef;
+        }
+    }
+
+}

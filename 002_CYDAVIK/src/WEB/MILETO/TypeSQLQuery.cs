@@ -1,0 +1,8 @@
+namespace CYDAVIK.WEB.MILETO
+{
+    public enum TypeSQLQuery
+    {
+        SQLQuery,
+        NonSQLQuery
+    }
+}
