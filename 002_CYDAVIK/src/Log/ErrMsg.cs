@@ -26,12 +26,12 @@ namespace CYDAVIK.Log
 
         internal void AddActionSuccess(string p)
         {
-
+            Err.Write(p, null, TypeMsgErr.ActionSucces, Err.ViewMsg.NoView, null);
         }
 
         internal void AddErrorMsg(string p)
         {
-
+            Add(new ErrorMsgText("Error", p, null, TypeMsgErr.Error, DateTime.Now, null));
         }
     }
 }

@@ -8,7 +8,7 @@ namespace CYDAVIK.Network.ConsoleApplication2
     {
         static void Main(string[] args)
         {
-            string destination = "www.google.com";
+            string destination = args.Length > 0 ? args[0] : "www.google.com";
             Console.WriteLine("Tracing route to {0}", destination);
             IPAddress address = Dns.GetHostEntry(destination).AddressList[0];
 

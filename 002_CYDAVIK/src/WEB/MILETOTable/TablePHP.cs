@@ -17,7 +17,7 @@ namespace CYDAVIK.WEB.MILETOTable
             ds = new DataSet();
 
             DataTable table = ds.Tables.Add("Query");
-            if (br.WELTELIN_StatusQuery == CYDAVIK.WEB.MILETO.StatusQuery.QueryRunOK)
+            if (br.OTXML_StatusQuery == CYDAVIK.WEB.MILETO.StatusQuery.QueryRunOK)
             {
                 if (br.Columns.Length == 1)
                 {
@@ -37,7 +37,7 @@ namespace CYDAVIK.WEB.MILETOTable
                 }
 
                 Regex r1 = new Regex(@"\[#\]"); // Split to each row
-                string[] sss = r1.Split(br.WELTELIN_Data);
+                string[] sss = r1.Split(br.OTXML_Data);
 
                 if (sss.Length == 1)
                 {
@@ -52,7 +52,7 @@ namespace CYDAVIK.WEB.MILETOTable
                 for (int i = 0; i < sss.Length; i++)
                 {
                     br.DataIsEmpty = false;
-                    index = i % br.WELTELIN_ColumnCount;
+                    index = i % br.OTXML_ColumnCount;
                     if ((index == 0) && i != 0)
                     {
                         table.Rows.Add(row);

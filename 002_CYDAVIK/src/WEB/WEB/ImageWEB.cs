@@ -9,7 +9,7 @@ namespace CYDAVIK.WEB.WEB
         {
             try
             {
-                System.Net.WebRequest request = System.Net.WebRequest.Create("http://www.microsoft.com/NonExistantFile.aspx");
+                System.Net.WebRequest request = System.Net.WebRequest.Create(http);
                 request.Method = "HEAD";
                 request.Credentials = System.Net.CredentialCache.DefaultCredentials;
 

@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using System.Security.OTSecurity;
+using System.Windows.Forms;
+using CYDAVIK.File;
+using CYDAVIK.Log;
+using CYDAVIK.Registry;
+using CYDAVIK.Security;
+using CYDAVIK.SpFnc;
+using CYDAVIK.WEB.MILETO;
+using CYDAVIK.XML;
+using Xunit;
+
+namespace Tests
+{
+    public class CydavikTests
+    {
+        public CydavikTests() { Shop.NoView(); }
+
+        static XMLWEBRequestMySQL Reply(string text)
+        {
+            XMLWEBRequestMySQL r = new XMLWEBRequestMySQL();
+            r.OTXML_Data = text;
+            r.ReflectionFromString();
+            return r;
+        }
+
+        [Fact]
+        public void BridgeReplyBecomesDataSet()
+        {
+            XMLWEBRequestMySQL r = Reply("<OTXML_SQLQuery>select a,b</OTXML_SQLQuery><OTXML_STATUS>QUERY_RUN_OK</OTXML_STATUS><OTXML_MESSAGE></OTXML_MESSAGE><COLUMN_COUNT>2</COLUMN_COUNT><ROW_COUNT>2</ROW_COUNT><OTXML_COLUMN>a[#]b</OTXML_COLUMN><OTXML_QUERY_DATA>1[#]x[#]2[#]y</OTXML_QUERY_DATA>");
+            DataTable t = r.TablePHP.ds.Tables[0];
+            Assert.Equal(StatusQuery.QueryRunOK, r.OTXML_StatusQuery);
+            Assert.Equal("select a,b", r.OTXML_SQLQuery);
+            Assert.Equal(2, t.Rows.Count);
+            Assert.Equal("y", t.Rows[1]["b"]);
+            Assert.False(r.DataIsEmpty);
+        }
+
+        [Fact]
+        public void EmptyAndErrorRepliesGiveNoRows()
+        {
+            XMLWEBRequestMySQL empty = Reply("");
+            Assert.Equal(StatusQuery.None, empty.OTXML_StatusQuery);
+            Assert.Empty(empty.TablePHP.ds.Tables[0].Rows);
+
+            XMLWEBRequestMySQL err = Reply("<OTXML_STATUS>error</OTXML_STATUS><OTXML_MESSAGE>Table missing</OTXML_MESSAGE>");
+            Assert.Equal(StatusQuery.Error, err.OTXML_StatusQuery);
+            Assert.Equal("Table missing", err.OTXML_Message);
+            Assert.Empty(err.TablePHP.ds.Tables[0].Columns);
+        }
+
+        [Fact]
+        public void CsvExportThenImportUpdatesAndAddsRows()
+        {
+            string dir = Shop.TempDir();
+            DataSet ds = new DataSet();
+            DataTable src = ds.Tables.Add("T");
+            src.Columns.Add("ID");
+            src.Columns.Add("Name");
+            src.Rows.Add("1", "new name");
+            src.Rows.Add("2", "added");
+            CVSFile.WriteToCSVFile(Path.Combine(dir, "out"), ds, ";", '"');
+
+            DataTable dst = new DataTable("T");
+            dst.Columns.Add("ID");
+            dst.Columns.Add("Name");
+            dst.PrimaryKey = new[] { dst.Columns[0] };
+            dst.Rows.Add("1", "old name");
+            new CVSFile(Path.Combine(dir, "outT.csv"), true, new[] { ";" }, "\"").ImportDatatoDatasetDefinedTable(dst, "T", new[] { ";" }, "\"");
+
+            Assert.Equal(2, dst.Rows.Count);
+            Assert.Equal("new name", dst.Rows.Find("1")["Name"]);
+            Assert.Equal("added", dst.Rows.Find("2")["Name"]);
+        }
+
+        [Fact]
+        public void CsvImportWithoutKeyColumnChangesNothing()
+        {
+            string file = Path.Combine(Shop.TempDir(), "bad.csv");
+            System.IO.File.WriteAllText(file, "Other;Name\n5;x\n");
+            DataTable dst = new DataTable("T");
+            dst.Columns.Add("ID");
+            dst.Columns.Add("Name");
+            dst.PrimaryKey = new[] { dst.Columns[0] };
+            new CVSFile(file, true, new[] { ";" }, "\"").ImportDatatoDatasetDefinedTable(dst, "T", new[] { ";" }, "\"");
+            Assert.Empty(dst.Rows);
+        }
+
+        [Fact]
+        public void XmlBinaryAndTreeSerializationRoundTrip()
+        {
+            string dir = Shop.TempDir();
+            PHPBridge_Parameter p = new PHPBridge_Parameter { WEB_PAGE = "http://127.0.0.1:1" };
+            XMLSerialization.SaveXML(Path.Combine(dir, "p.xml"), p);
+            Assert.Equal("http://127.0.0.1:1", ((PHPBridge_Parameter)XMLSerialization.LoadXML(Path.Combine(dir, "p.xml"), typeof(PHPBridge_Parameter))).WEB_PAGE);
+            XMLSerialization.SaveBin(Path.Combine(dir, "p.bin"), p);
+            Assert.Equal("http://127.0.0.1:1", ((PHPBridge_Parameter)XMLSerialization.LoadBin(Path.Combine(dir, "p.bin"), typeof(PHPBridge_Parameter))).WEB_PAGE);
+
+            TreeView tree = new TreeView();
+            tree.Nodes.Add("root").Nodes.Add("child");
+            XMLTreeVIew.SaveTree(tree, Path.Combine(dir, "tree.bin"));
+            TreeView loaded = new TreeView();
+            XMLTreeVIew.LoadTree(ref loaded, Path.Combine(dir, "tree.bin"));
+            Assert.Equal("root", loaded.Nodes[0].Text);
+        }
+
+        [Fact]
+        public void RegistryRoundTrip()
+        {
+            Assert.True(RegistryUtils.SetRegistryValue(@"Software\CYDAVIK.Tests", "Count", 7));
+            Assert.Equal(7, RegistryUtils.GetRegistryInt(@"Software\CYDAVIK.Tests", "Count"));
+            Assert.True(RegistryUtils.DeleteRegistryValue(@"Software\CYDAVIK.Tests", "Count"));
+            Assert.Equal(3, RegistryUtils.GetRegistryInt(@"Software\CYDAVIK.Tests", "Count", 3));
+        }
+
+        [Fact]
+        public void StringAndNumberHelpers()
+        {
+            NumberConverting n = Percent.PercentToDecimal("-12 %");
+            Assert.Equal(StructureNumber.percent, n.StructureNumber);
+            Assert.Equal(TypeNumber.negative_number, n.TypeNumber);
+            Assert.Equal(-12m, n.Number);
+            Assert.Equal("ab1c", StringFnc.GetOnlyStringAndNuber(" a-b 1.c ", true));
+            Assert.Equal(42, StringFnc.StringToInt("42"));
+        }
+
+        [Fact]
+        public void ValueThatIsNotANumberIsNotConverted()
+        {
+            NumberConverting n = Percent.PercentToDecimal("12x");
+            Assert.Equal(0m, n.Number);
+            Assert.NotEqual(StructureNumber.number_decimal, n.StructureNumber);
+        }
+
+        [Fact]
+        public void LicenceRefusesOnThisMachine()
+        {
+            string file = Path.Combine(Shop.TempDir(), "lic.bin");
+            Assert.False(OTC.LicOK(file));
+            Assert.False(CYDAVIK.Crypto.Crypto.AllowRegistredPC());
+            string written = CrtPblcOTSAPXML.SaveToFile("Name", "DEV", new StringCollection(), file);
+            Assert.False(System.IO.File.Exists(file));
+            Assert.Equal(410, Convert.FromBase64String(written).Length);
+            Assert.Equal(string.Empty, CrtPblcOTSAPXML.ModulLicEnc("text", "Name"));
+        }
+
+        [Fact]
+        public void ErrorsAreCountedAndLogged()
+        {
+            ErrMsg before = OTC.ErrMsg;
+            int count = before.CountError;
+            OTC.LicOK(Path.Combine(Shop.TempDir(), "x"));
+            Assert.Equal(count, before.CountError);
+        }
+    }
+}
