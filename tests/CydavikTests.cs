@@ -9,6 +9,7 @@ using CYDAVIK.Log;
 using CYDAVIK.Registry;
 using CYDAVIK.Security;
 using CYDAVIK.SpFnc;
+using CYDAVIK.WEB.FTP;
 using CYDAVIK.WEB.MILETO;
 using CYDAVIK.XML;
 using Xunit;
@@ -50,6 +51,51 @@ namespace Tests
             Assert.Equal(StatusQuery.Error, err.OTXML_StatusQuery);
             Assert.Equal("Table missing", err.OTXML_Message);
             Assert.Empty(err.TablePHP.ds.Tables[0].Columns);
+        }
+
+        [Fact]
+        public void BridgeQueryToStandInComesBackAsRows()
+        {
+            PHPMySQLBridge bridge = new PHPMySQLBridge(Shop.Init().PHPBridge_Parameter.PHP_MYSQL_BRIDGE);
+            DataTable t = bridge.Query("select id_product, active from ps_product where id_product = ?", 1).TablePHP.ds.Tables[0];
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal("1", t.Rows[0]["id_product"]);
+
+            XMLWEBRequestMySQL err = bridge.Query("select * from ps_nothing");
+            Assert.Equal(StatusQuery.Error, err.OTXML_StatusQuery);
+            Assert.Contains("ps_nothing", err.OTXML_Message);
+            Assert.Empty(err.TablePHP.ds.Tables[0].Rows);
+        }
+
+        [Fact]
+        public void FtpUploadSendsFileInBlocks()
+        {
+            FTP_Parameter p = Shop.Init().FTP_Parameter;
+            string file = Path.Combine(Shop.TempDir(), "upload.bin");
+            byte[] content = CYDAVIK.Crypto.Crypto.RndByte(20000);
+            System.IO.File.WriteAllBytes(file, content);
+
+            FTP ftp = new FTP(p);
+            ftp.Connect();
+            ftp.ChangeDir(p.ProductImagePath);
+            ftp.OpenUpload(file, "upload.bin");
+            int blocks = 0;
+            while (ftp.DoUpload() > 0) blocks++;
+            ftp.Disconnect();
+
+            Assert.True(blocks > 1);
+            Assert.Equal(ftp.FileSize, ftp.BytesTotal);
+            Assert.Equal(content, new System.Net.WebClient().DownloadData(Shop.Init().PHPBridge_Parameter.WEB_PAGE + "/img/p/upload.bin"));
+            Assert.False(ftp.IsConnected);
+        }
+
+        [Fact]
+        public void FtpWrongPasswordIsRefused()
+        {
+            FTP ftp = new FTP(Shop.Init().FTP_Parameter);
+            ftp.Password = "wrong";
+            Assert.Throws<IOException>(() => ftp.Connect());
+            ftp.Disconnect();
         }
 
         [Fact]
@@ -145,15 +191,28 @@ namespace Tests
             Assert.False(System.IO.File.Exists(file));
             Assert.Equal(410, Convert.FromBase64String(written).Length);
             Assert.Equal(string.Empty, CrtPblcOTSAPXML.ModulLicEnc("text", "Name"));
+            int errors = OTC.ErrMsg.CountError;
+            Assert.Throws<NullReferenceException>(() => OTC.GetDevLic(file));
+            Assert.Equal(errors + 1, OTC.ErrMsg.CountError);
         }
 
         [Fact]
-        public void ErrorsAreCountedAndLogged()
+        public void RouteTracerReachesLoopback()
         {
-            ErrMsg before = OTC.ErrMsg;
-            int count = before.CountError;
-            OTC.LicOK(Path.Combine(Shop.TempDir(), "x"));
-            Assert.Equal(count, before.CountError);
+            StringWriter output = new StringWriter();
+            TextWriter stdout = Console.Out;
+            Console.SetOut(output);
+            Console.SetIn(new StringReader(""));
+            try
+            {
+                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConsoleApplication2.exe"), new[] { "127.0.0.1" });
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+            Assert.Contains("Tracing route to 127.0.0.1", output.ToString());
+            Assert.Contains("127.0.0.1 ", output.ToString().Split('\n')[1]);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using OTDirective;
 
 namespace BeldeVik.BindingNavigator
 {
@@ -257,14 +256,13 @@ namespace BeldeVik.BindingNavigator
 
             if (Vyhledej != null)
             {
-                Vyhledej(this, new VyhledejEventArgs(toolStripTextBoxHledanyText.Text, myItem.dt,toolStripComboBoxPodminky.SelectedText));
+                Vyhledej(this, new VyhledejEventArgs(toolStripTextBoxHledanyText.Text, myItem.dt,toolStripComboBoxPodminky.Text));
             }
 
             if (IsInstanceDataGridView())
             {
                 DataSet myDataset = GetDataSet(dataGridView.DataSource);
-                BindingSource myBinding = new BindingSource();
-                myBinding.DataSource = dataGridView.DataSource;
+                BindingSource myBinding = dataGridView.DataSource as BindingSource;
 
                 if (myBinding != null)
                 {
@@ -362,6 +360,12 @@ namespace BeldeVik.BindingNavigator
                     this.SaveDataButton(this, new EventArgs());
                 }
             }
+        }
+
+        private void bindingNavigatorAddNewItem_Click(object sender, EventArgs e)
+        {
+            if (this.AddNewRow != null)
+                this.AddNewRow(this, e);
         }
 
         private void toolStripTextBoxHledanyText_KeyPress(object sender, KeyPressEventArgs e)
@@ -482,6 +486,7 @@ namespace BeldeVik.BindingNavigator
             this.bindingNavigatorAddNewItem.RightToLeftAutoMirrorImage = true;
             this.bindingNavigatorAddNewItem.Size = new System.Drawing.Size(23, 24);
             this.bindingNavigatorAddNewItem.Text = "Add new";
+            this.bindingNavigatorAddNewItem.Click += new System.EventHandler(this.bindingNavigatorAddNewItem_Click);
             // 
             // bindingNavigatorCountItem
             // 

@@ -8,7 +8,7 @@ using System.Drawing.Imaging;
 using CYDAVIK.Log;
 using BeldeVik.PrestaSHOP.Image;
 using CYDAVIK.File;
-using BeldeVik.PrestaSHOP.Kernel;
+using static BeldeVik.PrestaSHOP.Kernel;
 using CalvaNo.ZALRORA;
 using System.Net;
 
@@ -210,6 +210,7 @@ namespace BeldeVik.ListView
                     {
                         Image img = ImagePresta.DownloadImage(htmlString);
                         this.CopyImageToWeb(img);
+                        this.LoadAllImages(this.IdProduct);
                     }
                     catch (Exception ex)
                     {
@@ -273,6 +274,11 @@ namespace BeldeVik.ListView
             }
             else
                 e.Effect = DragDropEffects.None;
+        }
+
+        private void listViewWEB_ItemDrag(object sender, ItemDragEventArgs e)
+        {
+            this.listViewWEB.DoDragDrop(((ListViewItem)e.Item).Tag, DragDropEffects.Copy);
         }
 
         private void toolStripBtInsertImage_Click(object sender, EventArgs e)
@@ -416,6 +422,7 @@ namespace BeldeVik.ListView
             this.listViewWEB.UseCompatibleStateImageBehavior = false;
             this.listViewWEB.DragDrop += new System.Windows.Forms.DragEventHandler(this.listViewWEB_DragDrop);
             this.listViewWEB.DragEnter += new System.Windows.Forms.DragEventHandler(this.listViewWEB_DragEnter);
+            this.listViewWEB.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.listViewWEB_ItemDrag);
             // 
             // toolStrip1
             // 

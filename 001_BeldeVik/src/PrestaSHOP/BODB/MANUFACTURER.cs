@@ -1,8 +1,7 @@
 using System;
 using System.Data;
 using CalvaNo.ZALRORA;
-using BeldeVik.PrestaSHOP.BaseClass.BaseDB;
-using BeldeVik.PrestaSHOP.Kernel;
+using static BeldeVik.PrestaSHOP.Kernel;
 
 using CYDAVIK.WEB.MILETO;
 using CYDAVIK.Log;

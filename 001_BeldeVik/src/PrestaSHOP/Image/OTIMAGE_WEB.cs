@@ -213,7 +213,7 @@ namespace BeldeVik.PrestaSHOP.Image
             WEBImageProduct WEBImage = (WEBImageProduct)e.Tag;
 
             string FileName = WEBImage.GetOriginalFilenameOnWEB("jpg");
-            Image.Save(otListViewLocalImage.PathFolderImageList + "\\" + FileName , System.Drawing.Imaging.ImageFormat.Jpeg);
+            Image.Save(System.IO.Path.Combine(otListViewLocalImage.PathFolderImageList, FileName), System.Drawing.Imaging.ImageFormat.Jpeg);
 
             otListViewLocalImage.RefreshImages();
         }

@@ -2,7 +2,7 @@ using BeldeVik.PrestaSHOP.PHP;
 using CYDAVIK;
 using CYDAVIK.Log;
 using CYDAVIK.WEB.MILETO;
-using CalvaNo.ZALRORA.ZALRORA_Config;
+using static CalvaNo.ZALRORA.ZALRORA_Config;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -71,7 +71,7 @@ namespace BeldeVik.PrestaSHOP.Image
 
                 string sql = String.Format(SQL, numericIdProduct);
                 XMLWEBRequestMySQL mq = Kernel.PHPMySQL.Query(sql);
-                if (mq.OTXML_StatusQuery != StatusQuery.Faild)
+                if (mq.OTXML_StatusQuery != StatusQuery.Error)
                 {
                     this.WEBImagesColection = new List<WEBImageProduct>(mq.OTXML_RowCount);
                     foreach (System.Data.DataRow dr in mq.TablePHP.ds.Tables[0].Rows)

@@ -5,9 +5,7 @@ using CYDAVIK.WEB.FTP;
 using CYDAVIK.WEB.MILETO;
 using CYDAVIK.Reflection;
 using CalvaNo.ZALRORA;
-using Tools;
-using BeldeVik.PrestaSHOP.BaseClass.BaseDB;
-using BeldeVik.PrestaSHOP.Kernel;
+using static BeldeVik.PrestaSHOP.Kernel;
 using BeldeVik.PrestaSHOP.BODB;
 
 namespace BeldeVik.PrestaSHOP.PHP
@@ -83,7 +81,7 @@ namespace BeldeVik.PrestaSHOP.PHP
                     string strFtpParam = "NONE";
                     if (ftpParamatr != null)
                     {
-                        strFtpParam = ReflexionObj.DumpObject(ftpParamatr, 2);
+                        strFtpParam = CYDAVIK.Crypto.Utils.DumpObject(ftpParamatr, 2);
                     }
                     throw new Exception("FTP conection failed. Is ftp parameters OK ? \n FTP Parameters:" + strFtpParam);
 

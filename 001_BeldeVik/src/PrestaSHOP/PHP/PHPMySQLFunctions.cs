@@ -1,11 +1,8 @@
 using CYDAVIK;
-using CYDAVIK.NET;
 using System.Windows.Forms;
 using CYDAVIK.Log;
-using CYDAVIK.Convertor;
 using CYDAVIK.WEB.MILETO;
 using BeldeVik.PrestaSHOP.WCT;
-using CYDAVIK.CurTable;
 
 namespace BeldeVik.PrestaSHOP.PHP
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using BeldeVik.PrestaSHOP.Kernel;
+using static BeldeVik.PrestaSHOP.Kernel;
 using CYDAVIK.WEB.MILETO;
 using CYDAVIK.Log;
 namespace BeldeVik.PrestaSHOP.WCT

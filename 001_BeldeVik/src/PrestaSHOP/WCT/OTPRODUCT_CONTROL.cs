@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using BeldeVik.PrestaSHOP.BODB;
-using BeldeVik.PrestaSHOP.DIALOGS;
 using CYDAVIK.Log;
 using System.IO.Compression;
 using CYDAVIK.SpFnc;
@@ -170,8 +169,8 @@ namespace BeldeVik.PrestaSHOP.WCT
             textBoxMetaDescription.Text= pr.Meta_description;
             textBoxMetaKeywords.Text= pr.Meta_keywords;
             textBoxMetaTitle.Text= pr.Meta_title;
-            cmbTAX.SelectedValue = StringFnc.StringToInt(pr.Tax);
-            cmbManufacturer.SelectedValue = StringFnc.StringToInt(pr.Manufacturer);
+            cmbTAX.SelectedValue = pr.Tax;
+            cmbManufacturer.SelectedValue = pr.Manufacturer;
 
             SetVisibleComponent();
         }
@@ -419,7 +418,7 @@ namespace BeldeVik.PrestaSHOP.WCT
 
         private void btLoadProductFromWEB_Click(object sender, EventArgs e)
         {
-          
+            LoadFromWEB(ProductControlFolder.ProductInfo);
         }
 
 

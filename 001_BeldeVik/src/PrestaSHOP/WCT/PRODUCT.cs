@@ -89,7 +89,7 @@ namespace BeldeVik.PrestaSHOP.WCT
             {
 
                data = Kernel.PHPMySQL.NonQuery(SqlQuery);
-                if (data.OTXML_StatusQuery == StatusQuery.ExecutionError)
+                if (data.OTXML_StatusQuery == StatusQuery.Error)
                     return data;
 
                 
@@ -112,7 +112,7 @@ namespace BeldeVik.PrestaSHOP.WCT
             {
                 data = Kernel.PHPMySQL.NonQuery(SqlQuery);
 
-                if (data.OTXML_StatusQuery == StatusQuery.ExecutionError)
+                if (data.OTXML_StatusQuery == StatusQuery.Error)
                     return data;
 
                
@@ -142,7 +142,7 @@ namespace BeldeVik.PrestaSHOP.WCT
             {
                 CYDAVIK.WEB.MILETO.XMLWEBRequestMySQL data = Kernel.PHPMySQL.NonQuery(SqlQuery);
 
-                if (data.OTXML_StatusQuery == StatusQuery.ExecutionError)
+                if (data.OTXML_StatusQuery == StatusQuery.Error)
                     return data;
                 return data;
             }
@@ -351,7 +351,7 @@ namespace BeldeVik.PrestaSHOP.WCT
 
 
 
-            if (dt.OTXML_StatusQuery == StatusQuery.ExecutionCorrect)
+            if (dt.OTXML_StatusQuery == StatusQuery.QueryRunOK)
                 return dt.OTXML_Data;
             
             return string.Empty;

@@ -35,7 +35,7 @@ namespace CYDAVIK.WEB.MILETO
             XMLWEBRequest.PHPResult = XMLWEBRequest.OTXML_Data;
             Log.Err.Write("WEB POST:" + XMLWEBRequest.OTXML_Data, null, Log.TypeMsgErr.Info, Log.Err.ViewMsg.NoView, null);
             XMLWEBRequest.ReflectionFromString();
-            if (XMLWEBRequest.PHPResult != XMLWEBRequest.OTXML_Data)
+            if (XMLWEBRequest.PHPResult == XMLWEBRequest.OTXML_Data)
             {
                 Log.Err.WriteErr("Return PHP: " + XMLWEBRequest.PHPResult + "/n Return after reflection" + XMLWEBRequest.OTXML_Data);
             }

@@ -1,0 +1,9 @@
+using System;
+
+namespace CalvaNo.ZALRORA
+{
+    [Serializable]
+    public class ZALRORA_parameter
+    {
+    }
+}
