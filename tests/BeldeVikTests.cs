@@ -150,6 +150,10 @@ namespace Tests
             Shop.Call(card, "bt_SaveToWEB_Click", null, EventArgs.Empty);
             Assert.Equal("Saved name", Shop.Scalar("select name from ps_product_lang where id_product = 1"));
             Assert.Equal("REF-9", Shop.Scalar("select reference from ps_product where id_product = 1"));
+
+            card.SetDataToAllTextBox(new PRODUCT().LoadProductFromWEB("99"));
+            Assert.Equal("99", Shop.Field<TextBox>(card, "txtIDProduct").Text);
+            Assert.Null(Shop.Field<ComboBox>(card, "cmbTAX").SelectedValue);
         }
 
         [Fact]

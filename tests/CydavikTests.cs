@@ -106,20 +106,24 @@ namespace Tests
             DataTable src = ds.Tables.Add("T");
             src.Columns.Add("ID");
             src.Columns.Add("Name");
-            src.Rows.Add("1", "new name");
-            src.Rows.Add("2", "added");
+            src.Columns.Add("Added");
+            src.Rows.Add("1", "new name", "2024-01-15");
+            src.Rows.Add("2", "added", "2023-06-30");
             CVSFile.WriteToCSVFile(Path.Combine(dir, "out"), ds, ";", '"');
 
             DataTable dst = new DataTable("T");
             dst.Columns.Add("ID");
             dst.Columns.Add("Name");
+            dst.Columns.Add("Added", typeof(DateTime));
             dst.PrimaryKey = new[] { dst.Columns[0] };
-            dst.Rows.Add("1", "old name");
+            dst.Rows.Add("1", "old name", new DateTime(2000, 1, 1));
             new CVSFile(Path.Combine(dir, "outT.csv"), true, new[] { ";" }, "\"").ImportDatatoDatasetDefinedTable(dst, "T", new[] { ";" }, "\"");
 
             Assert.Equal(2, dst.Rows.Count);
             Assert.Equal("new name", dst.Rows.Find("1")["Name"]);
             Assert.Equal("added", dst.Rows.Find("2")["Name"]);
+            Assert.Equal(new DateTime(2024, 1, 15), dst.Rows.Find("1")["Added"]);
+            Assert.Equal(new DateTime(2023, 6, 30), dst.Rows.Find("2")["Added"]);
         }
 
         [Fact]

@@ -91,6 +91,7 @@ namespace CYDAVIK.File
                                     {
                                         newrow[importRowNames[d]] = DateTime.Now;// pokud je date NULL nahradim aktualnim casem
                                     }
+                                    else newrow[importRowNames[d]] = tempTime;
                                 }
                                 // pokud je pozadovan decimal
                                 if (DataTable.Columns[importRowNames[d]].DataType == typeof(decimal))
@@ -250,6 +251,7 @@ namespace CYDAVIK.File
                                     {
                                         newrow[importRowNames[d]] = DateTime.Now;
                                     }
+                                    else newrow[importRowNames[d]] = tempTime;
                                 }
                                 // pokud je pozadovan decimal
                                 if (DataTable.Columns[importRowNames[d]].DataType == typeof(decimal))

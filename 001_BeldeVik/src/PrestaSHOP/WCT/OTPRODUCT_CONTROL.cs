@@ -169,8 +169,8 @@ namespace BeldeVik.PrestaSHOP.WCT
             textBoxMetaDescription.Text= pr.Meta_description;
             textBoxMetaKeywords.Text= pr.Meta_keywords;
             textBoxMetaTitle.Text= pr.Meta_title;
-            cmbTAX.SelectedValue = pr.Tax;
-            cmbManufacturer.SelectedValue = pr.Manufacturer;
+            cmbTAX.SelectedValue = pr.Tax ?? "";
+            cmbManufacturer.SelectedValue = pr.Manufacturer ?? "";
 
             SetVisibleComponent();
         }
