@@ -22,6 +22,7 @@ namespace Tests
         static string NewProduct(params string[] categories)
         {
             string id = new PRODUCT().AddNewProduct();
+            Kernel.PHPMySQL.NonQuery("delete from ps_category_product where id_product = ?", id);
             foreach (string c in categories)
                 Kernel.PHPMySQL.NonQuery("insert into ps_category_product (id_category, id_product, position) values (?, ?, 50)", c, id);
             return id;

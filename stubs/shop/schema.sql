@@ -114,7 +114,7 @@ CREATE TABLE ps_image_lang (
 
 DELIMITER //
 
--- New product with its language row; returns the new id_product.
+-- New product with its language row, listed in its default category 1; returns the new id_product.
 CREATE FUNCTION product_insert(p_id_lang INT) RETURNS INT
 MODIFIES SQL DATA
 BEGIN
@@ -122,6 +122,8 @@ BEGIN
   INSERT INTO ps_product (id_category_default, date_add, date_upd) VALUES (1, NOW(), NOW());
   SET new_id = LAST_INSERT_ID();
   INSERT INTO ps_product_lang (id_product, id_lang, link_rewrite, name) VALUES (new_id, p_id_lang, '', '');
+  INSERT INTO ps_category_product (id_category, id_product, position)
+    SELECT 1, new_id, IFNULL(MAX(position) + 1, 0) FROM ps_category_product WHERE id_category = 1;
   RETURN new_id;
 END//
 
