@@ -176,12 +176,13 @@ namespace Tests
             Assert.Equal(Shop.Scalar("select max(id_product) from ps_product"), card.Product_ID);
             Assert.Equal(card.Product_ID, Shop.Scalar("select id_product from ps_product_lang where id_product = ?", card.Product_ID));
 
+            string id = card.Product_ID;
             card.txtName.Text = "Police";
             card.txtQuantity.Text = "3";
             Shop.Field<TextBox>(card, "txtPrice").Text = "100";
             Shop.Call(card, "bt_SaveToWEB_Click", null, EventArgs.Empty);
             Shop.Call(card, "btLoadProductFromWEB_Click", null, EventArgs.Empty);
-            Assert.Equal(card.Product_ID, card.txtIDProduct.Text);
+            Assert.Equal(id, card.txtIDProduct.Text);
             Assert.Equal("Police", card.txtName.Text);
         }
 
