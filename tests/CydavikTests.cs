@@ -1,9 +1,16 @@
 using System;
+using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
 using System.Security.OTSecurity;
 using System.Windows.Forms;
+using CYDAVIK;
+using CYDAVIK.Crypto;
 using CYDAVIK.File;
 using CYDAVIK.Log;
 using CYDAVIK.Registry;
@@ -140,6 +147,22 @@ namespace Tests
         }
 
         [Fact]
+        public void CsvFileWithoutHeaderOnlyHeaderOrExtraFieldIsRead()
+        {
+            string dir = Shop.TempDir();
+            System.IO.File.WriteAllText(Path.Combine(dir, "data.csv"), "1;a\n2;b\n");
+            CVSFile noHeader = new CVSFile(Path.Combine(dir, "data.csv"), false, new[] { ";" }, "");
+            Assert.Null(noHeader.header);
+            Assert.Equal("b", noHeader.data[1, 1]);
+
+            System.IO.File.WriteAllText(Path.Combine(dir, "head.csv"), "ID;Name\n");
+            Assert.Equal(0, new CVSFile(Path.Combine(dir, "head.csv"), true, new[] { ";" }, "\"").data.GetLength(0));
+
+            System.IO.File.WriteAllText(Path.Combine(dir, "extra.csv"), "ID;Name\n1;x;\n");
+            Assert.Equal("x", new CVSFile(Path.Combine(dir, "extra.csv"), true, new[] { ";" }, "\"").data[0, 1]);
+        }
+
+        [Fact]
         public void XmlBinaryAndTreeSerializationRoundTrip()
         {
             string dir = Shop.TempDir();
@@ -148,6 +171,9 @@ namespace Tests
             Assert.Equal("http://127.0.0.1:1", ((PHPBridge_Parameter)XMLSerialization.LoadXML(Path.Combine(dir, "p.xml"), typeof(PHPBridge_Parameter))).WEB_PAGE);
             XMLSerialization.SaveBin(Path.Combine(dir, "p.bin"), p);
             Assert.Equal("http://127.0.0.1:1", ((PHPBridge_Parameter)XMLSerialization.LoadBin(Path.Combine(dir, "p.bin"), typeof(PHPBridge_Parameter))).WEB_PAGE);
+            XMLSerialization.SaveBin(Path.Combine(dir, "h.bin"), new Hashtable { { "a", "1" } });
+            Assert.Equal("1", ((Hashtable)XMLSerialization.LoadBin(Path.Combine(dir, "h.bin"), typeof(Hashtable)))["a"]);
+            Assert.Throws<SerializationException>(() => XMLSerialization.LoadBin(Path.Combine(dir, "h.bin"), typeof(PHPBridge_Parameter)));
 
             TreeView tree = new TreeView();
             tree.Nodes.Add("root").Nodes.Add("child");
@@ -155,6 +181,7 @@ namespace Tests
             TreeView loaded = new TreeView();
             XMLTreeVIew.LoadTree(ref loaded, Path.Combine(dir, "tree.bin"));
             Assert.Equal("root", loaded.Nodes[0].Text);
+            Assert.Throws<SerializationException>(() => XMLTreeVIew.LoadTree(ref loaded, Path.Combine(dir, "h.bin")));
         }
 
         [Fact]
@@ -175,6 +202,45 @@ namespace Tests
             Assert.Equal(-12m, n.Number);
             Assert.Equal("ab1c", StringFnc.GetOnlyStringAndNuber(" a-b 1.c ", true));
             Assert.Equal(42, StringFnc.StringToInt("42"));
+        }
+
+        static readonly TraceSwitch Verbose = new TraceSwitch("Tests", "Tests") { Level = TraceLevel.Verbose };
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static string Traced(string name, object value) { return Utils.TraceMethod(Verbose, name, value); }
+
+        [Fact]
+        public void HelpersHandleNullIndexerEmptyAndNonAsciiInput()
+        {
+            Assert.Contains("value = null", Traced("x", null));
+            Assert.Contains("Capacity", Utils.DumpObject(new ArrayList { 1 }, 0));
+            Assert.True(Utils.GetLCIDMap(CultureTypes.AllCultures).Count > 1);
+            Assert.Equal("", Utils.CharJoin(",", new char[0]));
+            Assert.Equal("Žluťoučký kůň", Utils.DecodeBase64ToString(Utils.EncodeBase64("Žluťoučký kůň")));
+            Assert.Equal("Žluťoučký kůň", ConvertCharset.UnicodeToUTF8("Žluťoučký kůň"));
+            CYDAVIK_DATA.SetPath("report");
+            Assert.EndsWith("REPORT", CYDAVIK_DATA.PathAttach);
+        }
+
+        [Fact]
+        public void RoundingToFiveUpAndDown()
+        {
+            Assert.Equal(125, RoundNumber.UP(123, 1));
+            Assert.Equal(120, RoundNumber.DOWN(123, 1));
+            Assert.Equal(100, RoundNumber.UP(60, 10));
+        }
+
+        [Fact]
+        public void SuccessIsShownAsSuccess()
+        {
+            // a foreground thread gets the log window (a background thread gets a modal message box)
+            bool background = System.Threading.Thread.CurrentThread.IsBackground;
+            System.Threading.Thread.CurrentThread.IsBackground = false;
+            try { Err.WriteSucces("Saved", Err.ViewMsg.MessageBox); }
+            finally { System.Threading.Thread.CurrentThread.IsBackground = background; }
+            Form log = (Form)typeof(Err).GetField("FormLogMsg", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            Assert.Equal("Succes...", log.Text);
+            log.Hide();
         }
 
         [Fact]

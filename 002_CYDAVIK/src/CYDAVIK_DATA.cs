@@ -14,9 +14,9 @@ namespace CYDAVIK
         public static void SetPath(string Filename)
         {
             FileInfo fi = new FileInfo(Filename);
-            // "report.xls" gives "REPORT", so PathAttach becomes Path\REPORT. Replace removes
-            // every occurrence of the extension text, so "a.b.b" gives "A".
-            string NameTemp = fi.Name.Replace(fi.Extension, "").ToUpper();
+            // "report.xls" gives "REPORT", so PathAttach becomes Path\REPORT. Only the last
+            // extension goes, so "a.b.b" gives "A.B"; a name without extension stays whole.
+            string NameTemp = System.IO.Path.GetFileNameWithoutExtension(fi.Name).ToUpper();
             PathAttach = Path + @"\" + NameTemp;
         }
     }

@@ -127,7 +127,7 @@ namespace CYDAVIK.ArrayFnc
                 Object element1 = arr1.GetValue(i);
                 Object element2 = arr2.GetValue(i);
                 
-                if (!element1.Equals(element2))
+                if (!Object.Equals(element1, element2))
                 {
                     return i;
                 }
@@ -157,7 +157,7 @@ namespace CYDAVIK.ArrayFnc
 
             if (source.Length > 0)
             {
-                t = source.GetValue(0).GetType();
+                t = source.GetType().GetElementType();
             }
             else
             {

@@ -212,7 +212,7 @@ namespace CYDAVIK.Crypto
 			}
 
 			// Remove the last seperator
-			return builder.Remove(builder.Length - separator.Length, separator.Length).ToString();
+			return chars.Length == 0 ? String.Empty : builder.Remove(builder.Length - separator.Length, separator.Length).ToString();
 		}
 
 
@@ -332,6 +332,7 @@ namespace CYDAVIK.Crypto
 			if (loginStatus!=null) 
 			{
                 index = Int32.Parse((string)loginStatus.GetValue(META_INFO_INDEX_REG_VALUE_NAME, "0"));
+				loginStatus.Close();
 			}
 			else 
 			{
@@ -464,7 +465,7 @@ namespace CYDAVIK.Crypto
 		/// <returns>The name in DotNetFormat</returns>
 		public static string MyMethodName(Type skipType)
 		{
-			return MyMethodName(new Type[] { skipType });
+			return MyMethodName(new Type[] { skipType, typeof(Utils) });
 		}
 
 
@@ -562,7 +563,7 @@ namespace CYDAVIK.Crypto
 			public StopWatch(TimeSpan time) 
 			{
 				Reset();
-				start = DateTime.Now.Subtract(time);
+				stop = start = DateTime.Now.Subtract(time);
 			}
 
 			/// <summary>
@@ -610,7 +611,7 @@ namespace CYDAVIK.Crypto
 			public override string ToString()
 			{
 				TimeSpan t = Time;
-				return String.Format("{0} minute(s) {1},{2} seconds", t.Minutes, t.Seconds, t.Milliseconds);
+				return String.Format("{0} minute(s) {1},{2:000} seconds", (int)t.TotalMinutes, t.Seconds, t.Milliseconds);
 			}
 
 			/// <summary>
@@ -636,13 +637,13 @@ namespace CYDAVIK.Crypto
 			}
 
 			/// <summary>
-			/// The time since start of benchmarking.
+			/// The time since start of benchmarking, up to Stop() once it was stopped.
 			/// </summary>
 			public TimeSpan Time 
 			{
 				get
 				{
-					return DateTime.Now.Subtract(start);
+					return (stop > start ? stop : DateTime.Now).Subtract(start);
 				}
 			}
 
@@ -967,6 +968,7 @@ namespace CYDAVIK.Crypto
 			{
 				foreach (PropertyInfo pi in objType.GetProperties(flags))
 				{
+					if (pi.GetIndexParameters().Length > 0) continue; // indexer nema hodnotu bez indexu
 					builder.Append(indent).Append(pi.PropertyType.ToString()).Append(' ').Append(pi.Name).Append(" = ").Append(pi.GetValue(obj, null)).Append('\n');
 				}
 			}
@@ -1235,8 +1237,8 @@ namespace CYDAVIK.Crypto
 
 			StringBuilder formatBuilder = new StringBuilder("Parameters:\n");
 			
-			// Get the caller
-			MethodBase origin = new StackFrame(2, true).GetMethod();
+			// Get the caller (the first method outside Utils)
+			MethodBase origin = GetStackMethod(new Type[] { typeof(Utils) });
 			
 			// GetParameters to access array
 			ParameterInfo[] parameterCollection = origin.GetParameters();
@@ -1254,8 +1256,13 @@ namespace CYDAVIK.Crypto
 				formatBuilder.Append(param.Name);
 				formatBuilder.Append(" = ");
 		
+				// null has no type to dump
+				if ( i < parameters.Length && parameters[i] == null )
+				{
+					formatBuilder.Append("null");
+				}
 				// if dynamic/Array, dump array
-				if ( i < parameters.Length )
+				else if ( i < parameters.Length )
 				{
 					Type t = parameters[i].GetType();
 
@@ -1471,13 +1478,7 @@ namespace CYDAVIK.Crypto
 		public static string EncodeBase64(string input)
 		{
 			byte[] buffer = null;
-			int i = 0;
-			buffer = new byte[input.Length];
-
-			for (i = 0; i < input.Length; i++)
-			{
-				buffer[i] = (byte) input[i];
-			}
+			buffer = Encoding.UTF8.GetBytes(input);
 
 			return EncodeBase64(buffer);
 		}
@@ -1501,14 +1502,8 @@ namespace CYDAVIK.Crypto
 		public static string DecodeBase64ToString(string input)
 		{
 			byte[] buffer = Convert.FromBase64String(input);
-			char[] chars = new char[buffer.Length];
 
-			for (int i = 0; i < buffer.Length; i++)
-			{
-				chars[i] = (char) buffer[i];
-			}
-
-			return new string(chars);
+			return Encoding.UTF8.GetString(buffer);
 		}
 
 		#endregion
@@ -1539,7 +1534,8 @@ namespace CYDAVIK.Crypto
 
 			foreach (CultureInfo ci in cultures)
 			{
-				hash.Add(ci.LCID, ci);
+				// vice kultur muze mit stejne (zastupne) LCID, plati prvni
+				if (!hash.ContainsKey(ci.LCID)) hash.Add(ci.LCID, ci);
 			}
 
 			return hash;
@@ -1558,13 +1554,13 @@ namespace CYDAVIK.Crypto
 		public static string FindFileNameFromPath(string strPath)
 		{
 			int iIndex = 0;
-			iIndex = strPath.LastIndexOf("\\");
+			iIndex = strPath.LastIndexOfAny(new char[] { '\\', '/' });
 
 			if (iIndex > -1)
 			{
 				return strPath.Substring((iIndex+1));
 			}
-			return String.Empty;
+			return strPath;
 
 		}
 		public static string FindFileExtensionFromFileName(string fileName)

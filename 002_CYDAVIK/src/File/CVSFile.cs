@@ -23,7 +23,7 @@ namespace CYDAVIK.File
                 rowlogindex = 0;
                 CVSFile csvF = new CVSFile(Filename, true,delimery,TextDelimiter);
             
-                WriteLog("importovan soubor: [" + Filename + "] oddelovac hodnot [" + delimery + "]", CVSAction.info);
+                WriteLog("importovan soubor: [" + Filename + "] oddelovac hodnot [" + string.Join(" ", delimery) + "]", CVSAction.info);
 
                 string[] importRowNames = new string[csvF.header.Length];
                 // je potreba pøevést pole do programu
@@ -38,7 +38,7 @@ namespace CYDAVIK.File
                         }
                     }
                 }
-                WriteLog("importovany sloupce ze souboru : " + importRowNames.ToString(), CVSAction.info);
+                WriteLog("importovany sloupce ze souboru : " + string.Join(", ", importRowNames), CVSAction.info);
 
                 List<string> PriKeyIndex = new List<string>();
                 // najdu mi primarni klice
@@ -155,7 +155,7 @@ namespace CYDAVIK.File
                                 if (ValueDic.ContainsKey(dc)) continue; // index pres ktery mam klice preskakuju
                                 if (DataTable.Columns[dc].DataType == typeof(DateTime))
                                 {
-                                    if (newrow[dc] == null) newrow[dc] = DateTime.Now;// pokud je date NULL nahradim aktualnim casem              
+                                    if (newrow.IsNull(dc)) newrow[dc] = DateTime.Now;// pokud je date NULL nahradim aktualnim casem              
                                 }
                                 existsRow[dc] = newrow[dc];
                             }
@@ -313,7 +313,7 @@ namespace CYDAVIK.File
                                 if (ValueDic.ContainsKey(dc)) continue; // index pres ktery mam klice preskakuju
                                 if (DataTable.Columns[dc].DataType == typeof(DateTime))
                                 {
-                                    if (newrow[dc] == null) newrow[dc] = DateTime.Now;// pokud je date NULL nahradim aktualnim casem              
+                                    if (newrow.IsNull(dc)) newrow[dc] = DateTime.Now;// pokud je date NULL nahradim aktualnim casem              
                                 }
                                 existsRow[dc] = newrow[dc];
                             }
@@ -348,7 +348,7 @@ namespace CYDAVIK.File
             foreach (string s in dataString)
             {
                 string r = s.Trim().Replace("\"", "");
-                r = r.Replace(TextDelimiter, "");
+                if (!string.IsNullOrEmpty(TextDelimiter)) r = r.Replace(TextDelimiter, "");
                 if (!string.IsNullOrEmpty(r))
                 {
                     // pokud je radek oznacen jako poznamka ignoruju ho
@@ -363,20 +363,24 @@ namespace CYDAVIK.File
             Filename = FileName;
             this.delimery = delimery;
             int arrayLength = dataString.Count;
-            if (IsFirstRowHeader && arrayLength > 1)
+            // prvni radek urcuje pocet sloupcu; neni-li hlavickou, je prvnim radkem dat
+            string[] firstRow = arrayLength > 0 ? dataString[0].Split(delimery, StringSplitOptions.None) : new string[0];
+            int firstData = IsFirstRowHeader ? 1 : 0;
+            if (IsFirstRowHeader && arrayLength > 0)
             {
-                header = dataString[0].Split(delimery, StringSplitOptions.None);
+                header = firstRow;
             }
 
-            data = new String[arrayLength - 1, header.Length];
+            data = new String[Math.Max(arrayLength - firstData, 0), firstRow.Length];
 
-            for (int i = 1; i < arrayLength; i++)
+            for (int i = firstData; i < arrayLength; i++)
             {
                 string[] tmpStr = dataString[i].Split(delimery, StringSplitOptions.None);
 
-                for (int j = 0; j < tmpStr.Length; j++)
+                // pole navic za poslednim sloupcem (napr. oddelovac na konci radku) se vynechaji
+                for (int j = 0; j < tmpStr.Length && j < firstRow.Length; j++)
                 {
-                    data[i - 1, j] = tmpStr[j];
+                    data[i - firstData, j] = tmpStr[j];
                 }
             }
 

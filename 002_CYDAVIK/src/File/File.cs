@@ -17,6 +17,7 @@ namespace CYDAVIK.File
                 {
                     System.IO.File.Delete(destFileName);
                 }
+                else return;
             }
             try
             {

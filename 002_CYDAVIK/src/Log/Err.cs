@@ -175,17 +175,20 @@ namespace CYDAVIK.Log
             switch (ViewError)
             {
                 case ViewMsg.MessageBox:
+                    // uspech se zobrazi jako informace, ostatni zpravy jako chyba
+                    string Caption = TypeMsg == TypeMsgErr.ActionSucces ? "Succes..." : "Error...";
+                    MessageBoxIcon Icon = TypeMsg == TypeMsgErr.ActionSucces ? MessageBoxIcon.Information : MessageBoxIcon.Hand;
 
                     if (ex == null)
                     {
                         if (System.Threading.Thread.CurrentThread.IsBackground)
                         {
-                            MessageBox.Show(Msg, "Error...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(Msg, Caption, MessageBoxButtons.OK, Icon);
                         }
                         else
                         {
                             FormLogMsg.Visible = true;
-                            FormLogMsg.WriteLog(Msg, "Error...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            FormLogMsg.WriteLog(Msg, Caption, MessageBoxButtons.OK, Icon);
                             FormLogMsg.Show();
                             FormLogMsg.Select();
                         }
@@ -196,12 +199,12 @@ namespace CYDAVIK.Log
                         {
                             if (System.Threading.Thread.CurrentThread.IsBackground)
                             {
-                                MessageBox.Show(Msg, "Error...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                MessageBox.Show(Msg, Caption, MessageBoxButtons.OK, Icon);
                             }
                             else
                             {
                                 FormLogMsg.Visible = true;
-                                FormLogMsg.WriteLog(Msg + "\n\n Exception : \n" + ex.Message, "Error...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                FormLogMsg.WriteLog(Msg + "\n\n Exception : \n" + ex.Message, Caption, MessageBoxButtons.OK, Icon);
                                 FormLogMsg.Show();
                                 FormLogMsg.Select();
                             }
@@ -210,12 +213,12 @@ namespace CYDAVIK.Log
                         {
                             if (System.Threading.Thread.CurrentThread.IsBackground)
                             {
-                                MessageBox.Show(Msg, "Error...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                MessageBox.Show(Msg, Caption, MessageBoxButtons.OK, Icon);
                             }
                             else
                             {
                                 FormLogMsg.Visible = true;
-                                FormLogMsg.WriteLog(Msg + "\n\n Exception : \n" + ex.ToString(), "Error...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                FormLogMsg.WriteLog(Msg + "\n\n Exception : \n" + ex.ToString(), Caption, MessageBoxButtons.OK, Icon);
                                 FormLogMsg.Show();
                                 FormLogMsg.Select();
                             }

@@ -7,13 +7,13 @@ namespace CYDAVIK.SpFnc
     {
         public static string UnicodeToUTF8(String Str)
         {
-            System.Text.Encoding ascii = System.Text.Encoding.ASCII;
-            System.Text.Encoding unicode = System.Text.Encoding.UTF8;
+            System.Text.Encoding utf8 = System.Text.Encoding.UTF8;
+            System.Text.Encoding unicode = System.Text.Encoding.Unicode;
             byte[] unicodeBytes = unicode.GetBytes(Str);
 
-            byte[] asciiBytes = System.Text.Encoding.Convert(unicode, ascii, unicodeBytes);
+            byte[] utf8Bytes = System.Text.Encoding.Convert(unicode, utf8, unicodeBytes);
 
-            return System.Text.Encoding.UTF8.GetString(asciiBytes);
+            return System.Text.Encoding.UTF8.GetString(utf8Bytes);
         }
     }
 }

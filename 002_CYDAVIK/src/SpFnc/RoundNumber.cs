@@ -20,12 +20,12 @@ namespace CYDAVIK.SpFnc
         {
             double result;
 
-            if (Number / 5 == (int)(Number / 5))
+            if (Number / Koef / 5 == (int)(Number / Koef / 5))
             {    // Není třeba zaokrouhlovat
                 return Number;
             }
             result = (Number / Koef);
-            result = ((int)(result / zaokrouhlit_na)) * zaokrouhlit_na + zaokrouhlit_na; //Zaokrouhlení
+            result = ((int)(result / 5)) * 5 + zaokrouhlit_na; //Zaokrouhlení na nasobek 5, nahoru pricte 5
             return result *= Koef;
         }
     }

@@ -80,7 +80,7 @@ namespace CYDAVIK.SpFnc
         public static decimal StringToDecimal(String Number)
         {
             decimal _Number;
-            CultureInfo ci = CultureInfo.CurrentUICulture;
+            CultureInfo ci = CultureInfo.CurrentCulture;
             Number = Number.Replace(".", ci.NumberFormat.CurrencyDecimalSeparator);
 
             if (decimal.TryParse(Number, out _Number))

@@ -25,9 +25,10 @@ namespace CYDAVIK.XML
             {
                 Type t = instance.GetType();
                 System.Xml.Serialization.XmlSerializer XmlFormatter = new System.Xml.Serialization.XmlSerializer(t, new System.Xml.Serialization.XmlRootAttribute(t.FullName));
-                System.IO.TextWriter tw = new StreamWriter(path);
-                XmlFormatter.Serialize(tw, instance);
-                tw.Close();
+                using (System.IO.TextWriter tw = new StreamWriter(path))
+                {
+                    XmlFormatter.Serialize(tw, instance);
+                }
             }
             catch (Exception ex)
             {
@@ -44,12 +45,11 @@ namespace CYDAVIK.XML
         /// <param name="instance">Instance, která se má zapsat</param>
         public static void SaveBin(string path, object instance)
         {
-            Type t = instance.GetType();
-            System.Xml.Serialization.XmlSerializer XmlFormatter = new System.Xml.Serialization.XmlSerializer(t, new System.Xml.Serialization.XmlRootAttribute(t.FullName));
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-            System.IO.Stream fs = System.IO.File.Open(path, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-            bf.Serialize(fs, instance);
-            fs.Close();
+            using (System.IO.Stream fs = System.IO.File.Open(path, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite))
+            {
+                bf.Serialize(fs, instance);
+            }
             
         }
 
@@ -70,12 +70,13 @@ namespace CYDAVIK.XML
             if (System.IO.File.Exists(path))
             {
 
-                returnValue = Activator.CreateInstance(objectType);
-
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                System.IO.Stream fs = System.IO.File.Open(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                returnValue = bf.Deserialize(fs);
-                fs.Close();
+                // ze souboru se nactou jen typy objectType a jeho poli
+                bf.Binder = new AllowedTypesBinder(objectType);
+                using (System.IO.Stream fs = System.IO.File.Open(path, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                {
+                    returnValue = bf.Deserialize(fs);
+                }
 
                 return returnValue;
             }
@@ -133,12 +134,15 @@ namespace CYDAVIK.XML
                 {
                     returnValue = xmlSerializer.Deserialize(tw);
 
-                    tw.Close();
                 }
                 catch (Exception ex)
                 {
 
                     throw ex;
+                }
+                finally
+                {
+                    tw.Close();
                 }
 
 
@@ -198,6 +202,7 @@ namespace CYDAVIK.XML
                 try
                 {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bformatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bformatter.Binder = new AllowedTypesBinder(typeof(ArrayList));
                     object obj = null;
 
                     obj = bformatter.Deserialize(openFileStream);
@@ -272,6 +277,8 @@ namespace CYDAVIK.XML
                 System.IO.Stream openFileStream = System.IO.File.Open(filename, System.IO.FileMode.Open);
                 //BinaryFormatter deserializes the open file 
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter deserializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                // jen seznam uzlu, uzly a jejich pismo a barvy
+                deserializer.Binder = new AllowedTypesBinder(typeof(ArrayList), typeof(TreeNode), typeof(OwnerDrawPropertyBag), typeof(System.Drawing.Font), typeof(System.Drawing.FontStyle), typeof(System.Drawing.GraphicsUnit), typeof(System.Drawing.Color));
                 object deserializedTree = null;
 
                 try
@@ -305,6 +312,39 @@ namespace CYDAVIK.XML
 
 
 
+    }
+
+    /// <summary>
+    /// Pri binarni deserializaci povoli jen zadane typy a typy jejich poli, jiny typ v souboru odmitne
+    /// </summary>
+    internal class AllowedTypesBinder : System.Runtime.Serialization.SerializationBinder
+    {
+        private ArrayList allowed = new ArrayList();
+
+        public AllowedTypesBinder(params Type[] types)
+        {
+            foreach (Type t in types) Allow(t);
+        }
+
+        private void Allow(Type t)
+        {
+            if (t == null || t.IsPrimitive || t == typeof(string) || allowed.Contains(t)) return;
+            allowed.Add(t);
+            Allow(t.GetElementType());
+            foreach (Type g in t.GetGenericArguments()) Allow(g);
+            if (!t.IsSerializable || typeof(System.Runtime.Serialization.ISerializable).IsAssignableFrom(t)) return;
+            Allow(t.BaseType);
+            foreach (System.Reflection.FieldInfo fi in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                if (!fi.IsNotSerialized) Allow(fi.FieldType);
+        }
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            string assembly = new System.Reflection.AssemblyName(assemblyName).Name;
+            foreach (Type t in allowed)
+                if (t.FullName == typeName && t.Assembly.GetName().Name == assembly) return t;
+            throw new System.Runtime.Serialization.SerializationException("Type [" + typeName + "] is not allowed in file");
+        }
     }
 
 

@@ -15,7 +15,7 @@ namespace CYDAVIK.Network.ConsoleApplication2
             Ping ping = new Ping();
 
             int maxHops = 30;
-            for (int i = 1; i < maxHops; i++)
+            for (int i = 1; i <= maxHops; i++)
             {
                 byte[] data = new byte[256];
 

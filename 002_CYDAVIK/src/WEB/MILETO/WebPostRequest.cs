@@ -40,7 +40,7 @@ namespace CYDAVIK.WEB.MILETO
                 {
                     postdata += String.Format("{0}={1}&", p.ID_HTML, HttpUtility.UrlEncode(p.Value));
                 }
-                postdata = postdata.Substring(0, postdata.Length - 1);
+                postdata = postdata.TrimEnd('&');
 
                 WebRequest req = WebRequest.Create(URL);
                 req.Proxy = null;

@@ -25,7 +25,7 @@ namespace CYDAVIK.WEB.WEB
             catch (System.Net.WebException WebExp)
             {
                 System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)WebExp.Response;
-                if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
+                if (response != null && response.StatusCode == System.Net.HttpStatusCode.NotFound)
                 {
                     return false;
                 }
