@@ -41,9 +41,10 @@ namespace Tests
             t.Columns.Add("Name");
             t.Columns.Add("Qty", typeof(int));
             t.Columns.Add("Tax");
-            t.Rows.Add("apple", 5, "1");
-            t.Rows.Add("pear", 12, "2");
-            t.Rows.Add("plum", 20, "1");
+            t.Columns.Add("Price", typeof(double));
+            t.Rows.Add("apple", 5, "1", 1.5);
+            t.Rows.Add("pear", 12, "2", 2.5);
+            t.Rows.Add("plum", 20, "1", 3.5);
             DataTable taxes = new DataTable();
             taxes.Columns.Add("id");
             taxes.Columns.Add("name");
@@ -55,6 +56,7 @@ namespace Tests
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Name", DataPropertyName = "Name" });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Qty", DataPropertyName = "Qty" });
             grid.Columns.Add(new DataGridViewComboBoxColumn { Name = "Tax", DataPropertyName = "Tax", DataSource = taxes, ValueMember = "id", DisplayMember = "name" });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Price", DataPropertyName = "Price" });
             OTDataBindingNavigator nav = new OTDataBindingNavigator { DataGridView = grid };
             Form form = new Form();
             form.Controls.Add(grid);
@@ -79,6 +81,9 @@ namespace Tests
             Shop.Call(nav, "toolStBtVyhledej_Click", null, EventArgs.Empty);
             Assert.Equal(">", condition);
             Assert.Equal(2, bs.Count);
+            text.Text = "";
+            Shop.Call(nav, "toolStBtVyhledej_Click", null, EventArgs.Empty);
+            Assert.Equal(2, bs.Count);
 
             columns.SelectedIndex = 2;
             Shop.Field<ToolStripComboBox>(nav, "toolStripComboBoxHledej").ComboBox.SelectedValue = "1";
@@ -88,6 +93,10 @@ namespace Tests
 
             Shop.Call(nav, "toolStripBtZrusFilter_Click", null, EventArgs.Empty);
             Assert.Equal(3, bs.Count);
+
+            columns.SelectedIndex = 0;
+            columns.SelectedIndex = 3;
+            Assert.True(Shop.Field<ToolStripComboBox>(nav, "toolStripComboBoxPodminky").Enabled);
 
             bool added = false;
             nav.AddNewRow += (o, e) => added = true;
@@ -154,6 +163,7 @@ namespace Tests
             card.SetDataToAllTextBox(new PRODUCT().LoadProductFromWEB("99"));
             Assert.Equal("99", Shop.Field<TextBox>(card, "txtIDProduct").Text);
             Assert.Null(Shop.Field<ComboBox>(card, "cmbTAX").SelectedValue);
+            Assert.Equal("", ((PRODUCT_ITEMS)Shop.Call(card, "GetTextBoxDataToPRODUCT_ITEMS")).Tax);
         }
 
         [Fact]
@@ -191,6 +201,8 @@ namespace Tests
         {
             OTPRODUCT_CONTROL card = ProductCard();
             ComboBox tax = Shop.Field<ComboBox>(card, "cmbTAX");
+            tax.SelectedValue = "0";
+            Assert.Equal("NONE", ((DataRowView)tax.SelectedItem)["name"]);
             tax.SelectedValue = Shop.Scalar("select id_tax from ps_tax where rate = 21");
             TextBox price = Shop.Field<TextBox>(card, "txtPrice");
             TextBox priceTax = Shop.Field<TextBox>(card, "txtBoxPriceTax");
@@ -241,7 +253,9 @@ namespace Tests
             Assert.Equal(Shop.Scalar("select name from ps_category_lang where id_category = ? and id_lang = 1", idCategory), category.Name);
             Assert.Equal(Shop.Scalar("select id_parent from ps_category where id_category = ?", idCategory), category.IdParent);
 
-            DataTable products = new PRODUCT().LoadFromWebSite(idCategory).TablePHP.ds.Tables[0];
+            PRODUCT product = new PRODUCT();
+            product.LoadFromWebSite("1");
+            DataTable products = product.LoadFromWebSite(idCategory).TablePHP.ds.Tables[0];
             Assert.Contains(products.Rows.Cast<DataRow>(), r => r["id_product"].ToString() == "1");
             Assert.All(products.Rows.Cast<DataRow>(), r => Assert.Equal(idCategory, r["id_category"].ToString()));
         }
@@ -255,8 +269,36 @@ namespace Tests
             grid.Rows.Add("2");
             DataGridViewEvent.DataGridView_CellFormatting(grid, new DataGridViewCellFormattingEventArgs(0, 0, "1", typeof(string), new DataGridViewCellStyle()));
             DataGridViewEvent.DataGridView_CellFormatting(grid, new DataGridViewCellFormattingEventArgs(0, 1, "2", typeof(string), new DataGridViewCellStyle()));
+            DataGridViewEvent.DataGridView_CellFormatting(grid, new DataGridViewCellFormattingEventArgs(0, -1, "A", typeof(string), new DataGridViewCellStyle()));
             Assert.Equal(Color.FromArgb(255, 224, 192).ToArgb(), grid.Rows[0].DefaultCellStyle.BackColor.ToArgb());
             Assert.Equal(Color.FromArgb(255, 255, 192).ToArgb(), grid.Rows[1].DefaultCellStyle.BackColor.ToArgb());
+        }
+
+        [Fact]
+        public void ProductCodeBoxRaisesTextChangedAndPassesShortcuts()
+        {
+            BeldeVik.RalreVel.LCS.TextBoxLenght code = new BeldeVik.RalreVel.LCS.TextBoxLenght();
+            int changed = 0, full = 0;
+            code.TextChanged += (o, e) => changed++;
+            code.MaxLenghtText += (o, e) => full++;
+            code.Text = "AB123";
+            Assert.Equal(1, changed);
+            Assert.Equal(1, full);
+
+            bool saved = false;
+            Form form = new Form();
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem save = new ToolStripMenuItem("Save") { ShortcutKeys = Keys.Control | Keys.S };
+            save.Click += (o, e) => saved = true;
+            menu.Items.Add(save);
+            form.MainMenuStrip = menu;
+            form.Controls.Add(menu);
+            form.Controls.Add(code);
+            form.Show();
+            Message msg = Message.Create(code.Handle, 0x100, (IntPtr)(int)Keys.S, IntPtr.Zero);
+            Assert.True((bool)Shop.Call(code, "ProcessCmdKey", msg, Keys.Control | Keys.S));
+            Assert.True(saved);
+            form.Dispose();
         }
 
         [Fact]
@@ -269,7 +311,9 @@ namespace Tests
         [Fact]
         public void ProductIdThatIsNotANumberLoadsNothing()
         {
-            PRODUCT_ITEMS item = new PRODUCT().LoadProductFromWEB("abc");
+            PRODUCT product = new PRODUCT();
+            product.LoadProductFromWEB("1");
+            PRODUCT_ITEMS item = product.LoadProductFromWEB("abc");
             Assert.Equal("abc", item.IDProduct_WEB);
             Assert.True(string.IsNullOrEmpty(item.ProductName));
         }

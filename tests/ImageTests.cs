@@ -147,6 +147,7 @@ namespace Tests
             Wait();
             Assert.Empty(WebList.Items);
             Assert.False(ImageWEB.ExistHTTP_Page(url));
+            Assert.False(ImageWEB.ExistHTTP_Page("http://127.0.0.1:1/"));
             Assert.Equal("0", Shop.Scalar("select count(*) from ps_image where id_product = ?", id));
         }
 
@@ -158,6 +159,12 @@ namespace Tests
             Click(Web, "toolStripBtRefresh");
             Wait();
             Assert.Equal(1, WebList.Items.Count);
+
+            string other = Shop.Scalar("select product_insert(?)", 1);
+            Web.LoadAllImages(id);
+            Web.LoadAllImages(other);
+            Wait();
+            Assert.Empty(WebList.Items);
         }
 
         [Fact]

@@ -288,7 +288,10 @@ namespace BeldeVik.BindingNavigator
                         (myItem.dt.DataType == typeof(System.Double)) ||
                         (myItem.dt.DataType == typeof(System.Decimal)))
                         {
-                            myBinding.Filter = myItem.dt.ColumnName + " " + toolStripComboBoxPodminky.Text + " " + toolStripTextBoxHledanyText.Text;
+                            // hledany text musi byt cislo, do filtru jde s desetinnou teckou
+                            decimal number;
+                            if (!decimal.TryParse(toolStripTextBoxHledanyText.Text, out number)) return;
+                            myBinding.Filter = myItem.dt.ColumnName + " " + toolStripComboBoxPodminky.Text + " " + number.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         } 
                     }
 
@@ -315,7 +318,7 @@ namespace BeldeVik.BindingNavigator
                     toolStripLabelKde.Enabled = false;
                 }
 
-                if ((myItem.dt.DataType.FullName == "System.Decimal") || (myItem.dt.DataType.FullName == "System.Int32"))
+                if ((myItem.dt.DataType.FullName == "System.Decimal") || (myItem.dt.DataType.FullName == "System.Int32") || (myItem.dt.DataType.FullName == "System.Double"))
                 {
                     toolStripComboBoxPodminky.Enabled = true;
                     toolStripLabelKde.Enabled = true;

@@ -22,6 +22,7 @@ namespace BeldeVik.ListView
         public delegate void EventHandlerImageLoaded(object sender, WEBImageProduct wi);
 
         private bool RefreshImg = false;
+        private string RefreshIdProduct; // produkt, ktery se nacte az skonci zrusene nacitani
 
         public string IdProduct
         {
@@ -79,6 +80,7 @@ namespace BeldeVik.ListView
             {
                 this.backgroundWorkerLoadImageFromWEB.RunWorkerAsync(this.webImages);
             }
+            else { this.RefreshImg = true; this.RefreshIdProduct = IdProduct; }
         }
 
         private Image LoadImageFromWeb(WEBImageProduct WebImg)
@@ -127,6 +129,7 @@ namespace BeldeVik.ListView
 
             foreach (WEBImageProduct WebImg in this.webImages.WEBImagesColection)
             {
+                if (this.backgroundWorkerLoadImageFromWEB.CancellationPending) { e.Cancel = true; return; }
                 pc = pc + per;         
                 
                 Image img = LoadImageFromWeb(WebImg);
@@ -170,7 +173,7 @@ namespace BeldeVik.ListView
 
             }
 
-            if (e.UserState is WEBImageProduct)
+            if (e.UserState is WEBImageProduct && !this.backgroundWorkerLoadImageFromWEB.CancellationPending)
             {
                 WEBImageProduct wi = (WEBImageProduct)e.UserState;
 
@@ -190,8 +193,8 @@ namespace BeldeVik.ListView
 
         private void backgroundWorkerLoadImageFromWEB_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            this.WriteStatusbarInfo("All images loaded from web.");
-            if (this.RefreshImg) { this.RefreshImg = false; };
+            this.WriteStatusbarInfo(e.Error != null ? "Load images from web faild: " + e.Error.Message : "All images loaded from web.");
+            if (this.RefreshImg) { this.RefreshImg = false; this.LoadAllImages(this.RefreshIdProduct); };
         }
 
         private void listViewWEB_DragDrop(object sender, DragEventArgs e)
@@ -208,8 +211,8 @@ namespace BeldeVik.ListView
                 {
                     try
                     {
-                        Image img = ImagePresta.DownloadImage(htmlString);
-                        this.CopyImageToWeb(img);
+                        using (Image img = ImagePresta.DownloadImage(htmlString))
+                            this.CopyImageToWeb(img);
                         this.LoadAllImages(this.IdProduct);
                     }
                     catch (Exception ex)
@@ -228,8 +231,15 @@ namespace BeldeVik.ListView
 
                 foreach (string file in files)
                 {
-                    Image img = Image.FromFile(file);
-                    this.CopyImageToWeb(img);
+                    try
+                    {
+                        using (Image img = Image.FromFile(file))
+                            this.CopyImageToWeb(img);
+                    }
+                    catch (Exception ex)
+                    {
+                        Err.WriteErr("Drag image faild [" + file + "]", ex);
+                    }
                 }
             }
 
@@ -246,13 +256,18 @@ namespace BeldeVik.ListView
             img.Save(filePath, ImageFormat.Jpeg);
 
 
-            ImagePrestaProductInsert pri = new ImagePrestaProductInsert();
-            string imgName = pri.AddImageToWEB(this.IdProduct, "", ZALRORA_Config.Config_SKLAD.PRESTA_SETUP.IDLang, false, filePath);
+            try
+            {
+                ImagePrestaProductInsert pri = new ImagePrestaProductInsert();
+                string imgName = pri.AddImageToWEB(this.IdProduct, "", ZALRORA_Config.Config_SKLAD.PRESTA_SETUP.IDLang, false, filePath);
 
 
-            this.WriteStatusbarInfo("Add new file to web succesfully. File [" + imgName + "] ");
-
-            CYDAVIK.File.File.DeleteFile(filePath);
+                this.WriteStatusbarInfo("Add new file to web succesfully. File [" + imgName + "] ");
+            }
+            finally
+            {
+                CYDAVIK.File.File.DeleteFile(filePath);
+            }
             Clipboard.Clear();
 
 
@@ -294,8 +309,8 @@ namespace BeldeVik.ListView
 
                 foreach (string file in this.openFileDialog.FileNames)
                 {
-                    Image img = Image.FromFile(file);
-                    this.CopyImageToWeb(img);
+                    using (Image img = Image.FromFile(file))
+                        this.CopyImageToWeb(img);
                 }
 
                 this.LoadAllImages(this.IdProduct);

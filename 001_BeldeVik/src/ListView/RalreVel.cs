@@ -48,6 +48,7 @@ namespace BeldeVik.ZalbeLia
         public static void DataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
+            if (e.RowIndex < 0) return; // zahlavi nema radek
 
             DataGridViewRow dr = dgv.Rows[e.RowIndex];
 

@@ -43,7 +43,6 @@ namespace BeldeVik.TinyMCE
         {
             InitializeComponent();
             webBrowserHTML.Url = new System.Uri(CalvaNo.ZALRORA.ZALRORA_Config.Config_SKLAD.PHPBridge_Parameter.PHP_TinyMCE);
-            webBrowserHTML.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(webBrowserHTML_DocumentCompleted);
             tinyMCE_ALLData = new TinyMCE_ALL_DATA();
         }
 
@@ -211,8 +210,6 @@ namespace BeldeVik.TinyMCE
                     if (webBrowserHTML.ReadyState == WebBrowserReadyState.Interactive) break;
 
                 }
-
-                if (LoadLocalData != null) LoadLocalData(this, e);
             }
             catch (Exception ex)
             {
@@ -317,6 +314,8 @@ namespace BeldeVik.TinyMCE
         {
             toolStripBtNactiDatLOCAL.Enabled = Enable;
             toolStripBtUlozDataLocal.Enabled = Enable;
+            toolStripBtNactiDataWEB.Enabled = Enable;
+            toolStripBtSaveDataWEB.Enabled = Enable;
         }
 
         #region Component Designer

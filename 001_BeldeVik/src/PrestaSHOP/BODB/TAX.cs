@@ -63,7 +63,7 @@ namespace BeldeVik.PrestaSHOP.BODB
                 if (this.data.DataIsEmpty == false)
                 {
                     Kat = this.data.TablePHP.ds.Tables[0];
-                    Kat.Rows.Add(new object[] { 0, "NONE" });
+                    Kat.Rows.Add(new object[] { null, null, 0, "NONE" }); // id_lang, active, id_tax, name
                     return Kat;
                 }
 

@@ -46,10 +46,8 @@ namespace BeldeVik.PrestaSHOP.Image
 
         public static void DeleteImageInTable_IMAGE_LANG()
         {
-            // Removes only language rows whose id_image is above the highest id still in ps_image.
-            // With images 1 to 5, deleting 5 leaves a maximum of 4, so the row for 5 goes. If
-            // ps_image is empty, the maximum is NULL and no rows match.
-            string q = " delete  FROM ps_image_lang WHERE id_image > (select(max(id_image)) from ps_image)";
+            // Removes every language row whose id_image is no longer in ps_image.
+            string q = " delete  FROM ps_image_lang WHERE id_image not in (select id_image from ps_image)";
             Kernel.PHPMySQL.NonQuery(q);
         }
 

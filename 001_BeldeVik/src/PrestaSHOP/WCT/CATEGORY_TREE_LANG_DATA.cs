@@ -62,6 +62,7 @@ namespace BeldeVik.PrestaSHOP.WCT
 
             XMLWEBRequestMySQL Data = PHPMySQL.Query(SQL);
             Result.idCategory = IdCategory;
+            if (Data.TablePHP.ds.Tables[0].Rows.Count == 0) return Result; // kategorie neexistuje
             DataRow row = Data.TablePHP.ds.Tables[0].Rows[0];
 
             Result.Active = row["active"].ToString() == "1" ? true : false;

@@ -212,8 +212,8 @@ namespace BeldeVik.PrestaSHOP.WCT
             pr.Description_Short = txtShortText.Text;
             pr.Price = txtPrice.Text;
             pr.Reference= txtReference.Text;
-            pr.Tax = cmbTAX.SelectedValue.ToString();
-            pr.Manufacturer = cmbManufacturer.SelectedValue.ToString();
+            pr.Tax = Convert.ToString(cmbTAX.SelectedValue);
+            pr.Manufacturer = Convert.ToString(cmbManufacturer.SelectedValue);
             pr.VisibleProduct = checkBoxVisibleProduct.Checked ;
             pr.Link_rewrite = textBoxFriendlyURL.Text ;
             pr.Meta_description= textBoxMetaDescription.Text;
@@ -520,10 +520,10 @@ namespace BeldeVik.PrestaSHOP.WCT
               switch (PriceType)
               {
                   case PriceType.Price:
-                      return (intPrice * intRate).ToString("###.##").Replace(',', '.');
+                      return (intPrice * intRate).ToString("0.##").Replace(',', '.');
                   case PriceType.PriceWithTax:
 
-                      return ((1M / intRate) * intPriceTax).ToString("###.##").Replace(',', '.');
+                      return ((1M / intRate) * intPriceTax).ToString("0.##").Replace(',', '.');
               }
 
             }

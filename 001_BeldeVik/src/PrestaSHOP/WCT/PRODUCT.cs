@@ -270,7 +270,7 @@ namespace BeldeVik.PrestaSHOP.WCT
         public PRODUCT_ITEMS LoadProductFromWEB(string IDProduct)
         {
 
-            this.SQL = string.Format(SQL, " and ps_product.id_product = '" + EscapeSql(IDProduct) + "'");
+            string query = string.Format(SQL, " and ps_product.id_product = '" + EscapeSql(IDProduct) + "'");
 
 
             PRODUCT_ITEMS tmpIT = new PRODUCT_ITEMS();
@@ -279,7 +279,7 @@ namespace BeldeVik.PrestaSHOP.WCT
             try
             {
                 //Query Datasource
-                this.data = Kernel.PHPMySQL.Query(this.sql);
+                this.data = Kernel.PHPMySQL.Query(query);
 
                 if (this.data.DataIsEmpty)
                     return tmpIT;
@@ -317,19 +317,19 @@ namespace BeldeVik.PrestaSHOP.WCT
         /// <param name="IDCategory"> ID kategorie</param>
         public CYDAVIK.WEB.MILETO.XMLWEBRequestMySQL LoadFromWebSite(string IDCategory)
         {
-
+            string query;
             if (string.IsNullOrEmpty(IDCategory))
             {
-                this.SQL = string.Format(this.SQL, "");
+                query = string.Format(this.SQL, "");
             }
             else
             {
-                this.SQL = string.Format(this.SQL, " and ps_category_product.id_category = '" + EscapeSql(IDCategory) + "' ");
+                query = string.Format(this.SQL, " and ps_category_product.id_category = '" + EscapeSql(IDCategory) + "' ");
             }
 
 
             //Query Datasource
-            this.data = Kernel.PHPMySQL.Query(this.sql);
+            this.data = Kernel.PHPMySQL.Query(query);
 
             return data;
 

@@ -73,6 +73,7 @@ namespace BeldeVik.RalreVel.LCS
 
         protected override void OnTextChanged(EventArgs e)
         {
+            base.OnTextChanged(e);
             // The event fires whenever the length is at or above MaxLength. With MaxLength 5, the
             // fifth character makes 5 > 5 false and raises it. Every later change that keeps 5
             // characters raises it again.
@@ -169,7 +170,7 @@ namespace BeldeVik.RalreVel.LCS
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             // Ctrl+V and one further key combination are handled here. Returning true marks the
-            // key as processed. Other keys return false so normal key handling continues.
+            // key as processed. Other keys go to base, so menu and form shortcuts still work.
             bool t_paste = keyData != (Keys.Control | Keys.V);
             bool t_xxx = keyData == (Keys.LButton | Keys.MButton | Keys.Back | Keys.Space | Keys.Shift);
 
@@ -184,7 +185,7 @@ namespace BeldeVik.RalreVel.LCS
             }
             else
             {
-                return false;
+                return base.ProcessCmdKey(ref msg, keyData);
             }
         }
 
