@@ -22,28 +22,11 @@ namespace BeldeVik.RalreVel.LCS
 
         public delegate void MaxLenghtTextDataEventHandler(Object obj, EventArgs e);
 
-        /// <summary>
-        /// Stores the subscribers of MaxLenghtText. The explicit add/remove accessors combine into
-        /// this field, and OnTextChanged invokes it directly.
-        /// </summary>
-        private MaxLenghtTextDataEventHandler ad;
-
         [
         Browsable(true),
         EditorBrowsable(EditorBrowsableState.Always),
         Category("OT-EVENT")]
-        public event MaxLenghtTextDataEventHandler MaxLenghtText
-        {
-            add
-            {
-                ad += value;
-            }
-
-            remove
-            {
-                ad -= value;
-            }
-        }
+        public event MaxLenghtTextDataEventHandler MaxLenghtText;
         #endregion
 
         private System.ComponentModel.Container components = null;
@@ -75,14 +58,12 @@ namespace BeldeVik.RalreVel.LCS
         {
             base.OnTextChanged(e);
             // The event fires whenever the length is at or above MaxLength. With MaxLength 5, the
-            // fifth character makes 5 > 5 false and raises it. Every later change that keeps 5
-            // characters raises it again.
-            bool t_lenggh_max = MaxLength > Text.Length;
-            if (t_lenggh_max == false)
+            // fifth character raises it. Every later change that keeps 5 characters raises it again.
+            if (Text.Length >= MaxLength)
             {
-                if (ad != null)
+                if (MaxLenghtText != null)
                 {
-                    ad(this, new EventArgs());
+                    MaxLenghtText(this, new EventArgs());
                 }
             }
         }
@@ -102,20 +83,17 @@ namespace BeldeVik.RalreVel.LCS
         /// </summary>
         private bool charIsOK(char ch)
         {
-            bool t_isDigit = Char.IsDigit(ch);
-            if (t_isDigit == true)
+            if (Char.IsDigit(ch))
             {
                 return true;
             }
 
-            t_isDigit = System.Text.RegularExpressions.Regex.IsMatch(ch.ToString(), @"\w");
-            if (t_isDigit == true)
+            if (System.Text.RegularExpressions.Regex.IsMatch(ch.ToString(), @"\w"))
             {
                 return true;
             }
 
-            t_isDigit = ch == 8;
-            if (t_isDigit == true)
+            if (ch == 8)
             {
                 return true;
             }
@@ -126,16 +104,14 @@ namespace BeldeVik.RalreVel.LCS
         {
             // The length must match exactly, then every character must pass charIsOK. With
             // MaxLength 5, "AB12" fails on length and "AB-12" fails on the '-'.
-            bool t_l = Text.Length == MaxLength;
-            if (t_l == false)
+            if (Text.Length != MaxLength)
             {
                 return false;
             }
 
             foreach (char ch in Text)
             {
-                t_l = charIsOK(ch);
-                if (t_l == false) return false;
+                if (charIsOK(ch) == false) return false;
             }
             return true;
         }
@@ -155,8 +131,7 @@ namespace BeldeVik.RalreVel.LCS
 
         protected override void Dispose(bool disposing)
         {
-            bool t_d = !disposing;
-            if (t_d == false)
+            if (disposing)
             {
                 if (components != null)
                 {
@@ -169,18 +144,14 @@ namespace BeldeVik.RalreVel.LCS
         #region PASTE COMMAND
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Ctrl+V and one further key combination are handled here. Returning true marks the
-            // key as processed. Other keys go to base, so menu and form shortcuts still work.
-            bool t_paste = keyData != (Keys.Control | Keys.V);
-            bool t_xxx = keyData == (Keys.LButton | Keys.MButton | Keys.Back | Keys.Space | Keys.Shift);
-
-            if ((t_paste == false) || (t_xxx == true))
+            // Ctrl+V and Shift+Insert (paste) are handled here. Returning true marks the key as
+            // processed. Other keys go to base, so menu and form shortcuts still work.
+            if (keyData == (Keys.Control | Keys.V) || keyData == (Keys.Shift | Keys.Insert))
             {
 
                 // The clipboard text replaces the whole content instead of being inserted at the
                 // caret, and it still passes through the Text setter.
-                String t_txt_up = Clipboard.GetText().ToUpper();
-                this.Text = t_txt_up;
+                this.Text = Clipboard.GetText().ToUpper();
                 return true;
             }
             else
