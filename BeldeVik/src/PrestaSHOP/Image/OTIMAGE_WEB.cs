@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using System.Net;
 
@@ -14,43 +13,13 @@ namespace BeldeVik.PrestaSHOP.Image
 
         public delegate void LoadImageFromWEBEventHandler(object obj, EventArgs e);
 
-        /// <summary>
-        /// SAVE IMAGE FROM WEB --> TO LOCAL
-        /// </summary>
-        private LoadImageFromWEBEventHandler loadImageFromWEBHandler;
         WebClient WebClient = new WebClient();
 
         /// <summary>
         /// SAVE IMAGE FROM WEB --> TO LOCAL
         /// </summary>
         [Category("OT-EVENT"), Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
-        public event LoadImageFromWEBEventHandler LoadImageFromWEB
-        {
-            add
-            {
-                LoadImageFromWEBEventHandler handler2;
-                LoadImageFromWEBEventHandler handler = this.loadImageFromWEBHandler;
-                do
-                {
-                    handler2 = handler;
-                    LoadImageFromWEBEventHandler handler3 = (LoadImageFromWEBEventHandler)Delegate.Combine(handler2, value);
-                    handler = Interlocked.CompareExchange<LoadImageFromWEBEventHandler>(ref this.loadImageFromWEBHandler, handler3, handler2);
-                }
-                while (handler != handler2);
-            }
-            remove
-            {
-                LoadImageFromWEBEventHandler handler2;
-                LoadImageFromWEBEventHandler handler = this.loadImageFromWEBHandler;
-                do
-                {
-                    handler2 = handler;
-                    LoadImageFromWEBEventHandler handler3 = (LoadImageFromWEBEventHandler)Delegate.Remove(handler2, value);
-                    handler = Interlocked.CompareExchange<LoadImageFromWEBEventHandler>(ref this.loadImageFromWEBHandler, handler3, handler2);
-                }
-                while (handler != handler2);
-            }
-        }
+        public event LoadImageFromWEBEventHandler LoadImageFromWEB;
 
         public string PathFolderImageLocalList
         {
@@ -160,15 +129,15 @@ namespace BeldeVik.PrestaSHOP.Image
                             using (System.Drawing.Image fullSizeImg = System.Drawing.Image.FromStream(ms))
                             {
                                 float scale = Math.Min(
-                                    Math.Max(1, (float)fullSizeImg.Width / (float)e.ThumbnailDimensions.Width),
-                                    Math.Max(1, (float)fullSizeImg.Height / (float)e.ThumbnailDimensions.Height));
+                                    Math.Max(1, (float)fullSizeImg.Width / e.ThumbnailDimensions.Width),
+                                    Math.Max(1, (float)fullSizeImg.Height / e.ThumbnailDimensions.Height));
                                 Size newSize = new SizeF(fullSizeImg.Width / scale, fullSizeImg.Height / scale).ToSize();
                                 Bitmap bmp = new Bitmap(fullSizeImg, newSize);
                                 e.ThumbnailImage = bmp;
 
 
-                                if (loadImageFromWEBHandler != null)
-                                    loadImageFromWEBHandler.Invoke(bmp, new EventArgs());
+                                if (LoadImageFromWEB != null)
+                                    LoadImageFromWEB.Invoke(bmp, new EventArgs());
 
                             }
                         }
