@@ -354,7 +354,7 @@ namespace BeldeVik.BindingNavigator
             }
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolStripButtonUlozData_Click(object sender, EventArgs e)
         {
             if (bindingNavigatorData.BindingSource != null)
             {
@@ -574,7 +574,7 @@ namespace BeldeVik.BindingNavigator
             this.toolStripButtonUlozData.Name = "toolStripButtonUlozData";
             this.toolStripButtonUlozData.Size = new System.Drawing.Size(91, 24);
             this.toolStripButtonUlozData.Text = "ULOZ DATA";
-            this.toolStripButtonUlozData.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripButtonUlozData.Click += new System.EventHandler(this.toolStripButtonUlozData_Click);
             // 
             // toolStripSeparator1
             // 

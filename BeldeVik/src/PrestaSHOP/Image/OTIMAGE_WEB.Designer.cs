@@ -61,7 +61,7 @@ namespace BeldeVik.PrestaSHOP.Image
             this.otListViewLocalImage.DropFile += new BeldeVik.ListView.OTListViewImage.DropFileEventHandler(this.otListViewLocalImage_DropFile);
             this.otListViewLocalImage.DropWEBImage += new BeldeVik.ListView.OTListViewImage.DropWEBImageEventHandler(this.otListViewLocalImage_DropWEBImage);
             this.otListViewLocalImage.DragDrop += new System.Windows.Forms.DragEventHandler(this.otListViewLocalImage_DragDrop);
-            this.otListViewLocalImage.CopyImageToWEB += new BeldeVik.ListView.OTListViewImage.CopyImageToWEBEventHandler(this.otListViewWEBImage_CopyImageToWEB);
+            this.otListViewLocalImage.CopyImageToWEB += new BeldeVik.ListView.OTListViewImage.CopyImageToWEBEventHandler(this.otListViewLocalImage_CopyImageToWEB);
             // 
             // otwebListImages
             // 

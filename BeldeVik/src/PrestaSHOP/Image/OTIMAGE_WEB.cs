@@ -193,7 +193,7 @@ namespace BeldeVik.PrestaSHOP.Image
 
         }
 
-        private void otListViewWEBImage_CopyImageToWEB(object obj, Manina.Windows.Forms.ImageListViewItem img)
+        private void otListViewLocalImage_CopyImageToWEB(object obj, Manina.Windows.Forms.ImageListViewItem img)
         {
             ImagePrestaProductInsert presta_prod = new ImagePrestaProductInsert();
             presta_prod.AddImageToWEB(IdProduct, "Image", CalvaNo.ZALRORA.ZALRORA_Config.Config_SKLAD.PRESTA_SETUP.IDLang , true,img.FileName);
