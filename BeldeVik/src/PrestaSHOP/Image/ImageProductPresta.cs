@@ -33,7 +33,7 @@ namespace BeldeVik.PrestaSHOP.Image
   WHERE (ps_image_lang.id_lang = "
                     + CalvaNo.ZALRORA.ZALRORA_Config.Config_SKLAD.PRESTA_SETUP.IDLang.ToString() + ") AND ps_image.id_product = " + IdProduct;
 
-            CYDAVIK.WEB.MILETO.XMLWEBRequestMySQL t = BeldeVik.PrestaSHOP.Kernel.PHPMySQL.Query(SQL);
+            BeldeVik.PrestaSHOP.Kernel.PHPMySQL.Query(SQL);
         }
 
         public static void DeleteImageFromDB(string Id_image)

@@ -135,7 +135,7 @@ namespace BeldeVik.PrestaSHOP.WCT
 
                 checkBoxVisibleProduct.Checked = true;
                 //Nacteni informaci o TAXEch
-                TAX tax = TAX.LoadTax();
+                TAX.LoadTax();
                 cmbTAX.DataSource = TAX.Tax.Data.TablePHP.ds.Tables[0];
                 cmbTAX.DisplayMember = "name";
                 cmbTAX.ValueMember = "id_tax";
@@ -300,7 +300,6 @@ namespace BeldeVik.PrestaSHOP.WCT
             //Kontrola jestli je vubec definovan produkt
             if (!Product_ID_isEmpty())
             {
-            PRODUCT pr = new PRODUCT();
             PRODUCT_ITEMS prit = GetTextBoxDataToPRODUCT_ITEMS();
             
 

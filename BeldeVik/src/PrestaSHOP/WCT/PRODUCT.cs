@@ -140,11 +140,7 @@ namespace BeldeVik.PrestaSHOP.WCT
 
             try
             {
-                CYDAVIK.WEB.MILETO.XMLWEBRequestMySQL data = Kernel.PHPMySQL.NonQuery(SqlQuery);
-
-                if (data.OTXML_StatusQuery == StatusQuery.Error)
-                    return data;
-                return data;
+                return Kernel.PHPMySQL.NonQuery(SqlQuery);
             }
             catch (Exception er)
             {
@@ -343,11 +339,7 @@ namespace BeldeVik.PrestaSHOP.WCT
         /// 
         public string AddNewProduct()
         {
-            CYDAVIK.WEB.MILETO.XMLWEBRequestMySQL dt = new XMLWEBRequestMySQL();
-             
-
-
-            dt = Kernel.PHPMySQL.Query("select product_insert("+ ZALRORA_Config.Config_SKLAD.PRESTA_SETUP.IDLang.ToString()+ ");");
+            CYDAVIK.WEB.MILETO.XMLWEBRequestMySQL dt = Kernel.PHPMySQL.Query("select product_insert("+ ZALRORA_Config.Config_SKLAD.PRESTA_SETUP.IDLang.ToString()+ ");");
 
 
 
