@@ -3,30 +3,24 @@
  * port and timeout in a single call. The object is public, so callers can also set fields
  * directly.
  */
-namespace CYDAVIK
+namespace CYDAVIK.WEB.FTP
 {
-    namespace WEB
+    public class PrestaFTP
     {
-        namespace FTP
+        public FTP FTP = new FTP();
+
+        public void InitFTP(string FtpServer, string User, string Password, int Port, int Timeout)
         {
-            public class PrestaFTP
-            {
-                public FTP FTP = new FTP();
-
-                public void InitFTP(string FtpServer, string User, string Password, int Port, int Timeout)
-                {
-                    this.FTP.User = User;
-                    this.FTP.Server = FtpServer;
-                    this.FTP.Password = Password;
-                    this.FTP.Port = Port;
-                    this.FTP.Timeout = Timeout;
+            this.FTP.User = User;
+            this.FTP.Server = FtpServer;
+            this.FTP.Password = Password;
+            this.FTP.Port = Port;
+            this.FTP.Timeout = Timeout;
          
-                }
+        }
 
-                public void ExistFolderAtActualPath(string FolderName)
-                {
-                }
-            }
+        public void ExistFolderAtActualPath(string FolderName)
+        {
         }
     }
 }
