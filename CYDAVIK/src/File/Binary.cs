@@ -8,7 +8,7 @@ namespace CYDAVIK.File
         /// <summary>
         /// Zapíše byte[] jako soubor
         /// </summary>
-        /// <param name="PathFileName">Umístìní souboru</param>
+        /// <param name="PathFileName">Umístění souboru</param>
         /// <param name="Byte">Bajty pro zápis</param>
         public static void Write(string PathFileName, Byte[] Byte)
         {

@@ -26,7 +26,7 @@ namespace CYDAVIK.File
                 WriteLog("importovan soubor: [" + Filename + "] oddelovac hodnot [" + string.Join(" ", delimery) + "]", CVSAction.info);
 
                 string[] importRowNames = new string[csvF.header.Length];
-                // je potreba pøevést pole do programu
+                // je potreba převést pole do programu
                 for (int c = 0; c < csvF.header.Length; c++)
                 {
                     string header= csvF.header[c];
@@ -187,7 +187,7 @@ namespace CYDAVIK.File
                 WriteLog("Importing file: [" + Filename + "] delimery [" + delimery[0].ToString() + "]", CVSAction.info);
 
                 string[] importRowNames = new string[header.Length];
-                // je potreba pøevést pole do programu
+                // je potreba převést pole do programu
                 for (int c = 0; c < header.Length; c++)
                 {
                     string hed = header[c];

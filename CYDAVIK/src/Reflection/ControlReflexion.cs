@@ -8,8 +8,8 @@ namespace CYDAVIK.Reflection
     public class ControlReflexion
     {
         /// <summary>
-        /// Objekt je vytvoøen z následujícího kódu
-        /// Reflection.ControlReflexion CONtrolRelection = new Reflection.ControlReflexion(this);   //1. vytvoøení reflektoru
+        /// Objekt je vytvořen z následujícího kódu
+        /// Reflection.ControlReflexion CONtrolRelection = new Reflection.ControlReflexion(this);   //1. vytvoření reflektoru
         /// CONtrolRelection.LoadControlInObject(typeof(System.Windows.Forms.Label));               // 2. vytvoreni instanci
         /// </summary>
         public ArrayList CollectionComponentList = new ArrayList();

@@ -1,7 +1,7 @@
 namespace CYDAVIK.SpFnc
 {
     /// <summary>
-    /// Závovat na 5Kù nebo 1Kè nebo 50hal, 10hal
+    /// Závovat na 5Ků nebo 1Kč nebo 50hal, 10hal
     /// </summary>
     public static class RoundNumber
     {

@@ -17,7 +17,7 @@ namespace CYDAVIK.XML
         /// <summary>
         /// Zapíše instanci do souboru
         /// </summary>
-        /// <param name="path">Umístìní a název souboru</param>
+        /// <param name="path">Umístění a název souboru</param>
         /// <param name="instance">Instance, která se má zapsat</param>
         public static void SaveXML(string path, object instance)
         {
@@ -41,7 +41,7 @@ namespace CYDAVIK.XML
         /// <summary>
         /// Zapíše instanci do souboru jako binaární data
         /// </summary>
-        /// <param name="path">Umístìní a název souboru</param>
+        /// <param name="path">Umístění a název souboru</param>
         /// <param name="instance">Instance, která se má zapsat</param>
         public static void SaveBin(string path, object instance)
         {
@@ -55,13 +55,13 @@ namespace CYDAVIK.XML
 
 
         /// <summary>
-        /// Naète ze souboru data binare za a deserializuje je 
+        /// Načte ze souboru data binare za a deserializuje je 
         /// </summary>
-        /// <param name="path">Umístìní a název souboru</param>
-        /// <param name="objectType">Návrat nov vytvoøené instance druhu objectType</param>
-        /// <example>RadioButton mRadioButton = LoadBin(@"Umístìní", typeof(RadioButton)) as RadioButton; 
+        /// <param name="path">Umístění a název souboru</param>
+        /// <param name="objectType">Návrat nov vytvořené instance druhu objectType</param>
+        /// <example>RadioButton mRadioButton = LoadBin(@"Umístění", typeof(RadioButton)) as RadioButton; 
         /// </example>
-        /// <example>ComboBox mComboBox = LoadBin(@"Umístìní", typeof(ComboBox)) as ComboBox;
+        /// <example>ComboBox mComboBox = LoadBin(@"Umístění", typeof(ComboBox)) as ComboBox;
         /// </example>
         public static object LoadBin(string path, Type objectType)
         {
@@ -111,13 +111,13 @@ namespace CYDAVIK.XML
 
 
         /// <summary>
-        /// Naète ze souboru XML a deserializuje je 
+        /// Načte ze souboru XML a deserializuje je 
         /// </summary>
-        /// <param name="path">Umístìní a název souboru</param>
-        /// <param name="objectType">Návrat nov vytvoøené instance druhu objectType</param>
-        /// <example>RadioButton mRadioButton = LoadXML(@"Umístìní", typeof(RadioButton)) as RadioButton; 
+        /// <param name="path">Umístění a název souboru</param>
+        /// <param name="objectType">Návrat nov vytvořené instance druhu objectType</param>
+        /// <example>RadioButton mRadioButton = LoadXML(@"Umístění", typeof(RadioButton)) as RadioButton; 
         /// </example>
-        /// <example>ComboBox mComboBox = LoadXML(@"Umístìní", typeof(ComboBox)) as ComboBox;
+        /// <example>ComboBox mComboBox = LoadXML(@"Umístění", typeof(ComboBox)) as ComboBox;
         /// </example>
         public static object LoadXML(string path, Type objectType)
         {
@@ -166,8 +166,8 @@ namespace CYDAVIK.XML
         /// <summary>
         /// Ulož ArrayList do souboru
         /// </summary>
-        /// <param name="ArrayList">Promìnná s hodnotami</param>
-        /// <param name="filename">Umístìní</param>
+        /// <param name="ArrayList">Proměnná s hodnotami</param>
+        /// <param name="filename">Umístění</param>
         public static void Save(ArrayList ArrayList, string filename)
         {
             System.IO.Stream stream = System.IO.File.Open(filename, System.IO.FileMode.Create);
@@ -188,10 +188,10 @@ namespace CYDAVIK.XML
         }
 
         /// <summary>
-        /// Naète ze souboru Arraylist
+        /// Načte ze souboru Arraylist
         /// </summary>
-        /// <param name="ArrList">Naètìní hodnoty do promìnné</param>
-        /// <param name="filename">Umístìní soubou Array</param>
+        /// <param name="ArrList">Načtění hodnoty do proměnné</param>
+        /// <param name="filename">Umístění soubou Array</param>
         public static void Load(ref ArrayList ArrList, string filename)
         {
             
@@ -237,7 +237,7 @@ namespace CYDAVIK.XML
         /// Metoda pro uložení tree do souboru
         /// </summary>
         /// <param name="tree">TreeView</param>
-        /// <param name="filename">Umístìní</param>
+        /// <param name="filename">Umístění</param>
         public static void SaveTree(System.Windows.Forms.TreeView tree, string filename)
         {
             ArrayList aTreeNodes = new ArrayList();
@@ -266,10 +266,10 @@ namespace CYDAVIK.XML
         }
 
         /// <summary>
-        /// Naète tree View ze souboru
+        /// Načte tree View ze souboru
         /// </summary>
         /// <param name="tree">TreeView</param>
-        /// <param name="filename">Umístìní</param>
+        /// <param name="filename">Umístění</param>
         public static void LoadTree(ref System.Windows.Forms.TreeView tree, string filename)
         {
             if (System.IO.File.Exists(filename))
