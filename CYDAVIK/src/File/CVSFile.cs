@@ -8,7 +8,7 @@ using System.Data;
 namespace CYDAVIK.File
 {
     /// <summary>
-    /// Cvs soubor.
+    /// CSV soubor.
     /// </summary>
     public class CVSFile
     {

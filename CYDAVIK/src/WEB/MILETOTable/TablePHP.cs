@@ -36,12 +36,12 @@ namespace CYDAVIK.WEB.MILETOTable
                     table.Columns.Add(s);
                 }
 
-                Regex r1 = new Regex(@"\[#\]"); // Split to each row
-                string[] sss = r1.Split(br.OTXML_Data);
+                Regex r1 = new Regex(@"\[#\]"); // Split to each value, row after row
+                string[] values = r1.Split(br.OTXML_Data);
 
-                if (sss.Length == 1)
+                if (values.Length == 1)
                 {
-                    if (sss[0] == String.Empty) return;
+                    if (values[0] == String.Empty) return;
                 }
 
 
@@ -49,21 +49,21 @@ namespace CYDAVIK.WEB.MILETOTable
 
 
                 int index = 0;
-                for (int i = 0; i < sss.Length; i++)
+                for (int i = 0; i < values.Length; i++)
                 {
                     br.DataIsEmpty = false;
                     index = i % br.OTXML_ColumnCount;
                     if ((index == 0) && i != 0)
                     {
                         table.Rows.Add(row);
-                        if (i != sss.Length)
+                        if (i != values.Length)
                             row = table.NewRow();
 
                     }
 
-                    row[index] = sss[i];
+                    row[index] = values[i];
 
-                    if (i == sss.Length-1)
+                    if (i == values.Length-1)
                     {
                         table.Rows.Add(row);
                     }
