@@ -14,7 +14,7 @@ namespace CYDAVIK.SpFnc
         public StructureNumber StructureNumber = StructureNumber.notnumber;
 
         //Vrací číslo
-        public Decimal Number = new decimal(0);
+        public Decimal Number = 0M;
     }
 
     public class Percent
@@ -38,15 +38,15 @@ namespace CYDAVIK.SpFnc
 
                 Convert.Number = DNumber;
 
-                if (DNumber == new decimal(0))
+                if (DNumber == 0M)
                 {
                     Convert.TypeNumber = TypeNumber.zero;
                 }
-                if (DNumber > new decimal(0))
+                if (DNumber > 0M)
                 {
                     Convert.TypeNumber = TypeNumber.positive_number;
                 }
-                if (DNumber < new decimal(0))
+                if (DNumber < 0M)
                 {
                     Convert.TypeNumber = TypeNumber.negative_number;
                 }
@@ -61,15 +61,15 @@ namespace CYDAVIK.SpFnc
                 Convert.StructureNumber = StructureNumber.number_decimal;
                 Convert.Number = DNumber;
 
-                if (DNumber == new decimal(0))
+                if (DNumber == 0M)
                 {
                     Convert.TypeNumber = TypeNumber.zero;
                 }
-                if (DNumber > new decimal(0))
+                if (DNumber > 0M)
                 {
                     Convert.TypeNumber = TypeNumber.positive_number;
                 }
-                if (DNumber < new decimal(0))
+                if (DNumber < 0M)
                 {
                     Convert.TypeNumber = TypeNumber.negative_number;
                 }

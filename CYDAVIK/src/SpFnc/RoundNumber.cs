@@ -26,7 +26,7 @@ namespace CYDAVIK.SpFnc
             }
             result = (Number / Koef);
             result = ((int)(result / 5)) * 5 + zaokrouhlit_na; //Zaokrouhlení na nasobek 5, nahoru pricte 5
-            return result *= Koef;
+            return result * Koef;
         }
     }
 

@@ -87,7 +87,7 @@ namespace CYDAVIK.SpFnc
             {
                 return _Number;
             }
-            else return new decimal(0);
+            else return 0M;
         }
 
         /// <summary>

@@ -203,9 +203,7 @@ namespace CYDAVIK.XML
                 {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bformatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     bformatter.Binder = new AllowedTypesBinder(typeof(ArrayList));
-                    object obj = null;
-
-                    obj = bformatter.Deserialize(openFileStream);
+                    object obj = bformatter.Deserialize(openFileStream);
 
                     ArrList = obj as ArrayList;
                 }

@@ -65,21 +65,16 @@ namespace CYDAVIK.WEB.MILETO
 
                 StreamReader readStream = new StreamReader(os, inputEncoding);
                 string response = readStream.ReadToEnd();
-                string ret = response;
                 readStream.Close();
                 os.Close();
                 resp.Close();
 
-                return ret;
+                return response;
 
             }
             catch (Exception ex)
             {
                 Log.Err.WriteErr("GetResponse error !! URL [" + URL + "]", ex);
-            }
-            finally
-            {
-
             }
             return "";
         }
